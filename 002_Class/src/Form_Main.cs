@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
-using CommonDefine = SYNETIX.Define;
 using System.IO;
 using System.Management;
 using System.Globalization;
@@ -12,61 +11,36 @@ namespace SYNETIX
 {
 	public partial class Form_Main : Form
 	{
-        private const int TIMEshowdelay = 10;
 
         #region メンバ変数
 
         // TOOLSTAND型ツールコントロール
-        private UserControl_ToolList uctrToolList = null;
         // 左パネル(履歴リスト)コントロール
-        private UserControl_HistoryList uctrHistoryList = null;
         // 左パネル(パラメータ名リスト)コントロール
-        private UserControl_HistoryList uctrParameterList = null;
         // パラメータ編集コントロール
-        private UserControl_Parameter uctrParameter = null;
 
 
         // 履歴詳細画面
-        private Form_HistoryDetails fmHdetails = null;
         // オフセット画面
-        private Form_Offset fmOfst = null;
         // 履歴グラフ画面
-        private Form_SelectFromGraph fmSFG = null;
         // FW更新画面
-        private Form_FirmwareUpdate fmFWUpdate = null;
         // 作業回数クリア画面
-        private Form_EventLog fmLog = null;
         // 情報表示画面
-        private Form_Statistics fmStatistics = null;
         // 無線情報画面
-        private Form_WirelessStatus fmWireless = null;
         // ツールデバッグログ画面
-        private Form_DebugLog fmDebugLog = null;
         // ツールユーザーメッセージダイアログ
-        private Form_MessageDialog fmMsgBoxTool = null;
         // 機器オプション設定画面
-        private Form_DeviceOption fmDeviceOption = null;
 
 
         // ツールマネージメントクラス
-        private ScrewDriverManagement ctrToolManage;
 
 
-        private bool bCallBackSelectHistoryEventComplete;
-        private string strHistoryComment;
 
-        private bool bEditingParameter;
-        private string strHistoryDir;
 
         /// <summary>
         /// 操作履歴リスト表示(DataGridView)コントロールのチェック数
         /// </summary>
-        private int iDGVcheckCount;
 
-        private string strOffset;
-        private string strSelLanguage; // ユーザ言語
-        private string strOpenZdtTitle;
-        private string strZdtFile;
 
         #endregion
 
@@ -85,19 +59,12 @@ namespace SYNETIX
         //   無線情報
         //   統計情報
         // ----------------------
-        private MenuStrip menuStrip_Main;
         // ツールリストを表示コントール
-        private System.Windows.Forms.Panel panel_ToolList;
         // 左タブ、右パネルを表示コントール
-        private System.Windows.Forms.TabControl tabControl_Main;
         // 履歴のコメント表示コントール
-        private Label label_HistoryComment;
         // 履歴タグ名表示コントール
-        private Label label_HistoryTitle;
         // 作業リストを表示するDGVコントール
-        private DataGridView dataGridView_History;
         // ファイルダイアログコントール(保存)
-        private OpenFileDialog openFileDialog_List;
         #endregion
 
 
@@ -105,52 +72,41 @@ namespace SYNETIX
         /// <summary>
         /// 設定情報
         /// </summary>
-        private SettingInfo clsSettingInfo;
 
         /// <summary>
         /// 全種類のツール情報
         /// </summary>
-        private List<ToolInformation> lstToolInfo;
         /// <summary>
         /// 現在選択しているツールコントロール
         /// </summary>
-        private int iSelectedToolNumber;
         /// <summary>
         /// 履歴、パラメータ切り替えリスト
         /// </summary>
-        private List<UserControl_HistoryList.HistParaListInfo> lstHistoryInfo;
         /// <summary>
         /// 現在選択している履歴リストコントロール
         /// </summary>
-        private int iSelectedHistoryNumber;
         /// <summary>
         /// 履歴チェック用の固定リスト数
         /// 共通（あごひげオフセットGUI履歴、╂オフセットGUI履歴）
         /// d1（比較基準履歴、ゼロ点オフセット履歴、ホールドリセット履歴）
         /// </summary>
-        private int iFixedListsNumber;
         /// <summary>
         /// 編集中のパラメータ名リスト(-1：無し)
         /// </summary>
-        private int iEditingParameterNameNO;
         /// <summary>
         /// 作業リストクラス
         /// </summary>
-        private List<WorkSummary> lstWorkSummary;
         /// <summary>
         /// 作業情報クラス
         /// </summary>
-        private WorkInformation clsWorkInfo;
 
         /// <summary>
         /// 選択しているヒストリリスト
         /// </summary>
-        private int iSelectedDGVNumber;
 
         /// <summary>
         /// 前回アクセスした場所(FWアップデートファイル)
         /// </summary>
-        private string strLastAccessFWFilePath;
 
         #endregion
 
@@ -159,7 +115,7 @@ namespace SYNETIX
         /// <summary>
         /// ツールリストのボタンイベントハンドル
         /// </summary>
-        private async void CallBackClickBtnFromUCTLEvent(object sender, Define.ButtonClickEventArgs e)
+        private async void CallBackClickBtnFromUCTLEvent(object sender, CommonDefine.ButtonClickEventArgs e)
         {
             int iClickButton = (int)e.ClickButton;
             int iToolNO = e.TagNO;
@@ -189,7 +145,7 @@ namespace SYNETIX
                     uctrParameter.UndoEditing();
                 }
 
-                Define.SelectTagEventArgs e2 = new Define.SelectTagEventArgs(iToolNO);
+                CommonDefine.SelectTagEventArgs e2 = new CommonDefine.SelectTagEventArgs(iToolNO);
                 // ツールを選択する(ツールリストにて、カーソル移動またはマウスでの選択を行うと、イベントが発生する)
                 CallBackSelectToolEvent(this, e2);
                 uctrToolList.ChangeSelection(iSelectedToolNumber);
@@ -199,7 +155,7 @@ namespace SYNETIX
                     int h = -1;
                     for (int i = 0; i < lstHistoryInfo.Count(); i++)
                     {
-                        if (lstHistoryInfo[i].iType == UserControl_HistoryList.PDT_TYPE_SDT)
+                        if (lstHistoryInfo[i].iType == UserControl_HistoryList.TYPE_DateTime)
                         {
                             h = i;
                             break;
@@ -207,7 +163,7 @@ namespace SYNETIX
                     }
 
                     //１行目の比較基準ヒストリを選択する
-                    Define.SelectTagEventArgs e3 = new Define.SelectTagEventArgs(h);
+                    CommonDefine.SelectTagEventArgs e3 = new CommonDefine.SelectTagEventArgs(h);
                     CallBackSelectHistoryEvent(this, e3);
 
                     await Task.Run(() => { WaitCallBackSelectHistoryEventComplete(); });
@@ -268,7 +224,7 @@ namespace SYNETIX
                 }
 
                 iSelectedToolNumber = iToolNO;
-                Define.SelectTagEventArgs e2 = new Define.SelectTagEventArgs(iSelectedToolNumber);
+                CommonDefine.SelectTagEventArgs e2 = new CommonDefine.SelectTagEventArgs(iSelectedToolNumber);
                 // ツールを選択する(ツールリストにて、カーソル移動またはマウスでの選択を行うと、イベントが発生する)
                 CallBackSelectToolEvent(this, e2);
                 uctrToolList.ChangeSelection(iSelectedToolNumber);
@@ -344,11 +300,11 @@ namespace SYNETIX
                             {
                                 string strTest = dirNameList[i];
 
-                                if (Directory.GetFiles(strTest, "*" + Define.EXT_SDT, SearchOption.TopDirectoryOnly).Length > 0)
+                                if (Directory.GetFiles(strTest, "*" + CommonDefine.EXT_SDT, SearchOption.TopDirectoryOnly).Length > 0)
                                 {   // 印刷データファイルが存在するか
 
                                     bDataFilesFound = true;
-                                    Define.LogWriteLine("ERR", eDirDel.HResult, eDirDel.Message);
+                                    CommonDefine.LogWriteLine("ERR", eDirDel.HResult, eDirDel.Message);
                                     MessageBox.Show(Properties.Resources.MSG_FMN47,
                                                     Properties.Resources.CMNstrMsgCaptionErr,
                                                     MessageBoxButtons.OK,
@@ -362,7 +318,7 @@ namespace SYNETIX
                                 if (iSelectedToolNumber == iToolNO)
                                 {
                                     // ツールを選択する(ツールリストにて、カーソル移動またはマウスでの選択を行うと、イベントが発生する)
-                                    Define.SelectTagEventArgs e2 = new Define.SelectTagEventArgs(iSelectedToolNumber);
+                                    CommonDefine.SelectTagEventArgs e2 = new CommonDefine.SelectTagEventArgs(iSelectedToolNumber);
                                     CallBackSelectToolEvent(this, e2);
                                 }
                             }
@@ -600,7 +556,7 @@ namespace SYNETIX
         /// <summary>
         /// 履歴リストのボタンイベントハンドル
         /// </summary>
-        private async void CallBackSelectHistoryEvent(object sender, Define.SelectTagEventArgs e)
+        private async void CallBackSelectHistoryEvent(object sender, CommonDefine.SelectTagEventArgs e)
         {
             // ツールUSBをPCに保存する
             bool bRslt;
@@ -623,7 +579,7 @@ namespace SYNETIX
 
             this.textBox_Comment_Leave(this, new EventArgs());
 
-            if (lstHistoryInfo[iSelectedHistoryNumber].iType == UserControl_HistoryList.PDT_TYPE_ZDT_IMPORT)
+            if (lstHistoryInfo[iSelectedHistoryNumber].iType == UserControl_HistoryList.TYPE_OpenZDTfile)
             {
                 this.Enabled = false;
                 dataGridView_ColorChange(false);
@@ -700,7 +656,7 @@ namespace SYNETIX
 
 									UserControl_HistoryList.HistParaListInfo hInfo = new UserControl_HistoryList.HistParaListInfo(0, 0, null);
 									hInfo.iListNumber = lstHistoryInfo.Count;
-									hInfo.iType = UserControl_HistoryList.PDT_TYPE_SDT;
+									hInfo.iType = UserControl_HistoryList.TYPE_DateTime;
 									if (strHFN.Length == 14)
 									{
 										hInfo.dtTagTitle = DateTime.ParseExact(strHFN, "yyyyMMddHHmmss", null);
@@ -767,7 +723,7 @@ namespace SYNETIX
 						fmMsgBox.Dispose();
 
                         //ツールリストの再表示・該当ツール選択
-                        Define.SelectTagEventArgs e2 = new Define.SelectTagEventArgs(lstToolInfo.FindIndex(n => n.SerialNumber == strSerialNo));
+                        CommonDefine.SelectTagEventArgs e2 = new CommonDefine.SelectTagEventArgs(lstToolInfo.FindIndex(n => n.SerialNumber == strSerialNo));
                         CallBackSelectToolEvent(this, e2);
                         uctrToolList.RenewalTablePanel(lstToolInfo);
                         uctrToolList.ChangeSelection(iSelectedToolNumber);
@@ -796,7 +752,7 @@ namespace SYNETIX
                 this.Enabled = true;
                 dataGridView_ColorChange(true);
             }
-            else if (lstHistoryInfo[iSelectedHistoryNumber].iType == UserControl_HistoryList.PDT_TYPE_SDT1)
+            else if (lstHistoryInfo[iSelectedHistoryNumber].iType == UserControl_HistoryList.TYPE_ConnectedTool)
             {
                 this.Enabled = false;
                 dataGridView_ColorChange(false);
@@ -885,7 +841,7 @@ namespace SYNETIX
 						else
 						{
 							uctrHistoryList.ChangeSelection(iSelectedHistoryNumber);
-							Define.SelectTagEventArgs e2 = new Define.SelectTagEventArgs(iSelectedHistoryNumber);
+							CommonDefine.SelectTagEventArgs e2 = new CommonDefine.SelectTagEventArgs(iSelectedHistoryNumber);
 							CallBackSelectHistoryEvent(this, e2);
 							await Task.Run(() => { WaitCallBackSelectHistoryEventComplete(); });
 						}
@@ -929,7 +885,7 @@ namespace SYNETIX
 
                 this.bCallBackSelectHistoryEventComplete = false;
 
-                if (lstHistoryInfo[iSelectedHistoryNumber].iType == UserControl_HistoryList.PDT_TYPE_SDT)
+                if (lstHistoryInfo[iSelectedHistoryNumber].iType == UserControl_HistoryList.TYPE_DateTime)
                 {
                     if (strSelLanguage.Equals(CommonDefine.LANGUAGE_JP))
                     {
@@ -947,7 +903,7 @@ namespace SYNETIX
 
                 string strFolderName = lstToolInfo[iSelectedToolNumber].HistoryFolder + System.IO.Path.DirectorySeparatorChar + lstHistoryInfo[iSelectedHistoryNumber].strTagTitle;
 
-                if (lstHistoryInfo[iSelectedHistoryNumber].iType != UserControl_HistoryList.PDT_TYPE_STM)
+                if (lstHistoryInfo[iSelectedHistoryNumber].iType != UserControl_HistoryList.TYPE_Offset)
                 {
                     strHistoryComment = ReadComment(strFolderName);
                     this.label_HistoryComment.Text = strHistoryComment;

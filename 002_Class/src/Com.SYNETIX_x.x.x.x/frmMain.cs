@@ -127,7 +127,7 @@ public partial class Form_Main : Form
 			if (openFileDialog_List.ShowDialog() == DialogResult.OK)
 			{
 				string strCsvFilePath = openFileDialog_List.FileName;
-				ExportCsv clsCsv = new ExportCsv((int)ExportCsv.CsvType.CSV_TYPE_PARAMETER);
+				ExportCsv clsCsv = new ExportCsv(CommonDefine.CSV_PARAMETER);
 
 				
 				if (!Directory.Exists(strParameterDir))   // TOPデータフォルダがない場合、prmフォルダも作られない。
@@ -460,7 +460,7 @@ public partial class Form_Main : Form
 
 			if ((iSelectedToolNumber >= 0) && (e.ListNumber >= 0) && (lstToolInfo[iSelectedToolNumber].SerialNumber == strSNnew))
             {
-				if (e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_REMOVE)
+				if (e.AddRemove == (int)ScrewDriverManagement.State_USB.REMOVE)
                 {
 					uctrParameter.ToolDisconnect();
 					if (iSelectedParameterNumber == 2)
@@ -480,7 +480,7 @@ public partial class Form_Main : Form
 						fmDeviceOption = null;
 					}
 				}
-				else if ((e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_ADD) && (fmMsgBoxTool != null))
+				else if ((e.AddRemove == (int)ScrewDriverManagement.State_USB.ADD) && (fmMsgBoxTool != null))
 				{
 					fmMsgBoxTool.Close();
 					fmMsgBoxTool.Dispose();
@@ -489,36 +489,36 @@ public partial class Form_Main : Form
 
 				if (fmHdetails != null)
 				{
-					if (e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_ADD)
+					if (e.AddRemove == (int)ScrewDriverManagement.State_USB.ADD)
 					{
 						if (lstToolInfo[iSelectedToolNumber].Connected)
 						{
 							fmHdetails.ChangeButtonONOFF(true);
 						}
 					}
-					else if (e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_REMOVE)
+					else if (e.AddRemove == (int)ScrewDriverManagement.State_USB.REMOVE)
 					{
 						fmHdetails.ChangeButtonONOFF(false);
 					}
 				}
 				if (fmOfst != null)
 				{
-					if (e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_ADD)
+					if (e.AddRemove == (int)ScrewDriverManagement.State_USB.ADD)
 					{
 						fmOfst.ChangeButtonONOFF(true);
 					}
-					else if (e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_REMOVE)
+					else if (e.AddRemove == (int)ScrewDriverManagement.State_USB.REMOVE)
 					{
 						fmOfst.ChangeButtonONOFF(false);
 					}
 				}
 				if (fmSFG != null)
 				{
-					if (e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_ADD)
+					if (e.AddRemove == (int)ScrewDriverManagement.State_USB.ADD)
 					{
 						fmSFG.ToolConnectDisconnect(true);
 					}
-					else if (e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_REMOVE)
+					else if (e.AddRemove == (int)ScrewDriverManagement.State_USB.REMOVE)
 					{
 						fmSFG.ToolConnectDisconnect(false);
 					}
@@ -527,17 +527,17 @@ public partial class Form_Main : Form
 
 			if((fmST != null) && (strSNnew != ""))
             {
-				if (e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_REMOVE)
+				if (e.AddRemove == (int)ScrewDriverManagement.State_USB.REMOVE)
 				{
 					fmST.UpdateConnectionStatus(strSNnew, false);
 				}
-				else if (e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_ADD)
+				else if (e.AddRemove == (int)ScrewDriverManagement.State_USB.ADD)
 				{
 					fmST.UpdateConnectionStatus(strSNnew, true);
 				}
 			}
 
-			if (e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_REPLACED)
+			if (e.AddRemove == (int)ScrewDriverManagement.State_USB.ADD_HisDetails)
 			{
 				strSNnew = e.Tinfo[e.ListNumber].SerialNumber;
 				int iNo = lstToolInfo.FindIndex(n => n.SerialNumber == strSNnew);
@@ -550,7 +550,7 @@ public partial class Form_Main : Form
 				bModeInHisDetails = false;
 			}
 
-			if (e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_REMOTE)
+			if (e.AddRemove == (int)ScrewDriverManagement.State_USB.ADD_EditParam)
 			{
 				strSNnew = e.Tinfo[e.ListNumber].SerialNumber;
 				int iNo = lstToolInfo.FindIndex(n => n.SerialNumber == strSNnew);
@@ -573,7 +573,7 @@ public partial class Form_Main : Form
 
 
 
-		if (e.AddRemove >= (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_NONE)
+		if (e.AddRemove >= (int)ScrewDriverManagement.State_USB.REBUILD_fromMAIN)
 		{
 			lstToolInfo = e.Tinfo;
 		}
@@ -618,7 +618,7 @@ public partial class Form_Main : Form
 			iFixedListsNumber = MakeHistoryList(iSelectedToolNumber);
 
 			bool blnForce = false;
-			if (e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_REMOVE)
+			if (e.AddRemove == (int)ScrewDriverManagement.State_USB.REMOVE)
 			{
 				blnForce = true;
 			}
@@ -642,7 +642,7 @@ public partial class Form_Main : Form
 		textBox_Comment_Leave(this, new System.EventArgs());	// なしをクリックした時の保存のため
 		ChangeParameterButtonONOFF();
 
-		if ((e.AddRemove == (int)ScrewDriverManagement.ScrewEvents.SCREW_EVENT_ADD) && (!(e.ListNumber == -1)))
+		if ((e.AddRemove == (int)ScrewDriverManagement.State_USB.ADD) && (!(e.ListNumber == -1)))
 		{
 			contextMenuStrip_Tool.Items[2].Visible = blnRole;
 			contextMenuStrip_Tool.Items[3].Visible = blnRole;

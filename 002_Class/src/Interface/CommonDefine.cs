@@ -244,6 +244,10 @@ namespace SYNETIX
             /// <param name="iTN"></param>
             /// <param name="clsPI"></param>
             /// <param name="iF"></param>
+            public ButtonClickEventArgs(int iCB, int iTN) : this(iCB, iTN, null, 0)
+            {
+            }
+
             public ButtonClickEventArgs(int iCB, int iTN, ParameterInfo clsPI, int iF, string strFP = null)
             {
                 _iClickBtn = iCB;
@@ -378,6 +382,60 @@ namespace SYNETIX
             STORAGE,
             SUPPORT,
             BUZZER
+        }
+
+        /// <summary>
+        /// メイン画面のタブ番号
+        /// </summary>
+        public enum eTABindex
+        {
+            HISTORY = 0,
+            PARAMETER
+        }
+
+        /// <summary>
+        /// トルク上下限チェックボックス(Tag)
+        /// </summary>
+        public enum TextPoint
+        {
+            TorqueMax = 0,
+            TorqueMin
+        }
+
+        /// <summary>
+        /// 子画面からメイン画面への要求(ButtonClickEventArgs.ClickButton)
+        /// </summary>
+        public enum FormCloseEvent
+        {
+            REQ_UPDATE_PARAMETER_TOOL = 6,          // 作業値設定
+            REQ_PARAM_SETTINGS_MORE = 20,           // パラメータタブへ
+            REQ_PARAM_SETTINGS_MORE_CHANGED = 21,   // パラメータタブへ(編集中)
+            RES_OFFSET_SERVER_DISCONNECT = 30,      // 接続リストのみ再取得
+            REQ_OFFSET_SERVER_DISCONNECT = 32       // 履歴リスト再取得
+        }
+
+        /// <summary>
+        /// 子画面のNo.(ButtonClickEventArgs.Form)
+        /// </summary>
+        public enum Forms
+        {
+            FRM_SETTING = 2
+        }
+
+        /// <summary>
+        /// パラメータ画面の表示モード(ButtonClickEventArgs.TagNO)
+        /// </summary>
+        public enum OperationMode
+        {
+            PARAM_SETTINGS_GENERAL = 0
+        }
+
+        /// <summary>
+        /// パラメータリストの行番号
+        /// </summary>
+        public enum NoInParameterList
+        {
+            EXE = 2                 // 接続中のツール
         }
         #endregion
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Reflection;
 using System.Threading.Tasks;
 using SYNETIX;
-using EYF_FrameworkControls;
 
 namespace SYNETIX
 {

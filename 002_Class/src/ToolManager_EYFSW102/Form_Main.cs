@@ -25,6 +25,9 @@ namespace SYNETIX
 
         // WM_DEVICECHANGEで通知される値（デバイスのステータス変更）
         private const int WM_DEVICECHANGE = 0x0219; //537
+        // WM_DEVICECHANGEのwParam（デバイス追加、削除完了）
+        private const int DBT_DEVICEARRIVAL = 0x8000;
+        private const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
 
         // ボタン制御の間隔（x0.01[s]で指定）
         private const int TIMEshowdelay = 10;
@@ -195,6 +198,20 @@ namespace SYNETIX
         }
 
         private WorkSummary4DGV[] stWorkSummary4DGV = new WorkSummary4DGV[SUMMARY_COLUMN];
+
+        // DataGridView列タイトル（ConstructDGVcolumnTitleで設定）
+        private static string[] strColumnTitle = new string[SUMMARY_COLUMN];
+
+        // 作業リスト作成結果（BackgroundWorker用）
+        private class WORK_RESULT
+        {
+            public bool bResult;
+            public List<WorkSummary> lstWorkSummary;
+        }
+
+        // 別スレッドからのコントロール更新用
+        private delegate void SetLabelTextCallBack(Label label, string text);
+        private delegate void ChangeDataGridViewWidthCallBack(DataGridView dataGridView, string colName, int width);
 
         // 工具リスト表示
         private UserControl_ToolList uctrToolList;
@@ -770,7 +787,7 @@ namespace SYNETIX
             // フォルダパス
             string strWrkPath = this.strCurrentFolder;
 
-            if (USING_INSTALLER)
+            if (ProjectSettings.UsingInstaller)
             {
                 // CommonApplicationData
                 strWrkPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);

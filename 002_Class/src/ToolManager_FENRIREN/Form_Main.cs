@@ -270,7 +270,7 @@ namespace SYNETIX
                 dataGridView_ColorChange(false);
 
                 if (CommonDefine.FileNameFromSaveFileDialog(saveFileDialog_History, Properties.Resources.CCDstrCsvFile, CommonDefine.EXT_CSV, ref filePath) ==
-                    DialogResult.None)
+                    CommonDefine.SYNETIX_RESULT.OK)
                 {
                     Form_ComInProcess fm_InProcess =
                         new Form_ComInProcess(Properties.Resources.MSG_FMN42);
@@ -347,7 +347,7 @@ namespace SYNETIX
                 dataGridView_ColorChange(false);
 
                 if (CommonDefine.FileNameFromSaveFileDialog(saveFileDialog_History, Properties.Resources.CCDstrZdtFile, CommonDefine.EXT_ZDT, ref strZDTfilePath) ==
-                    DialogResult.None)
+                    CommonDefine.SYNETIX_RESULT.OK)
                 {
 
                     Form_ComInProcess fm_InProcess =

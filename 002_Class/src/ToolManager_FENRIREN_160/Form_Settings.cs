@@ -137,10 +137,10 @@ namespace SYNETIX
                 this.textBox_SupportSnugTorqueDelay.Text = toolParamInfo.SnugDetectDelay.ToString("F1");
                 switch (this.toolParamInfo.SnugMode)
                 {
-                    case (int)CommonDefine.SnugMode.WhenPulsingStarts:
+                    case (int)ParameterInfo.SNUG_MODE.START_ATTACK:
                         this.radioButton_SnugPulseStarts.Checked = true;
                         break;
-                    case (int)CommonDefine.SnugMode.SelectFromGraph:
+                    case (int)ParameterInfo.SNUG_MODE.GRAPH:
                         this.radioButton_SnugInput.Checked = true;
                         break;
                     default:
@@ -347,19 +347,19 @@ namespace SYNETIX
                 int nSnugMode = int.Parse((string)rdo.Tag);
                 switch (nSnugMode)
                 {
-                    case (int)CommonDefine.SnugMode.WhenPulsingStarts:
+                    case (int)ParameterInfo.SNUG_MODE.START_ATTACK:
                         this.panel_SnugPointInput.Enabled = false;
                         this.textBox_SnugPointTorque.Enabled = false;
                         this.label_UnitTorque14.Enabled = false;
                         this.label_SnugDetectThreshold.Enabled = false;
                         break;
-                    case (int)CommonDefine.SnugMode.SelectFromGraph:
+                    case (int)ParameterInfo.SNUG_MODE.GRAPH:
                         this.panel_SnugPointInput.Enabled = true;
                         this.textBox_SnugPointTorque.Enabled = false;
                         this.label_UnitTorque14.Enabled = false;
                         this.label_SnugDetectThreshold.Enabled = false;
                         break;
-                    case (int)CommonDefine.SnugMode.SnugPointTorque:
+                    case (int)ParameterInfo.SNUG_MODE.SHUTOFF_TORQUE:
                         this.textBox_SnugPointTorque.Enabled = true;
                         this.label_UnitTorque14.Enabled = true;
                         this.label_SnugDetectThreshold.Enabled = true;

@@ -31,12 +31,12 @@ namespace SYNETIX
 			_iTypeDisp = clsProlistInfo.iType;
 			switch (_iTypeDisp)
 			{
-				case ( int )PROLIST_LIST_INDEX.HISCALL_NAME:
+				case UserControl_HistoryList.TYPE_String:
 					_dispFileName = clsProlistInfo.strTagTitle;
 					ret = LoadDisc();
 					break;
 
-				case ( int )PROLIST_LIST_INDEX.PARAMCALL_NAME:
+				case UserControl_HistoryList.TYPE_ConnectedTool:
 					ret = ConnectTool(clsTI.ParameterInfo, true);
 					break;
 			}
@@ -100,13 +100,13 @@ namespace SYNETIX
 				ChangeTorqueValToTextBox();
 			}
 
-			_lstDispParamItem[( int )ParamItemPanel.METHOD_TORQUE] = setting.ShowTorque;         // 'Method: TORQUE'
-			_lstDispParamItem[( int )ParamItemPanel.METHOD_ANGLE] = setting.ShowAngle;           // 'Method: ANGLE'
-			_lstDispParamItem[( int )ParamItemPanel.SNUG_POINT] = setting.ShowSnugPoint;        // 'SNUG POINT'
-			_lstDispParamItem[( int )ParamItemPanel.MOTOR_SPEED] = setting.ShowRPM;               // 'MOTOR SPEED'
-			_lstDispParamItem[( int )ParamItemPanel.STORAGE_FULL] = setting.ShowStorageFull;      // 'STORAGE FULL'
-			_lstDispParamItem[( int )ParamItemPanel.SUPPORT_FEATURES] = setting.ShowSupportFeatures; // 'SUPPORT FEATURES'
-			_lstDispParamItem[( int )ParamItemPanel.OTHERS] = setting.ShowOthers;            // 'OTHERS'
+			_lstDispParamItem[( int )CommonDefine.DISP_NAME.TORQUE] = setting.ShowTorque;         // 'Method: TORQUE'
+			_lstDispParamItem[( int )CommonDefine.DISP_NAME.ANGLE] = setting.ShowAngle;           // 'Method: ANGLE'
+			_lstDispParamItem[( int )CommonDefine.DISP_NAME.SNUG] = setting.ShowSnugPoint;        // 'SNUG POINT'
+			_lstDispParamItem[( int )CommonDefine.DISP_NAME.RPM] = setting.ShowRPM;               // 'MOTOR SPEED'
+			_lstDispParamItem[( int )CommonDefine.DISP_NAME.STORAGE] = setting.ShowStorageFull;      // 'STORAGE FULL'
+			_lstDispParamItem[( int )CommonDefine.DISP_NAME.SUPPORT] = setting.ShowSupportFeatures; // 'SUPPORT FEATURES'
+			_lstDispParamItem[( int )CommonDefine.DISP_NAME.BUZZER] = setting.ShowOthers;            // 'OTHERS'
 
 			// TorqueOffset CT/DT
 			bOffsetShow = setting.ShowParamOffsetCTDT;

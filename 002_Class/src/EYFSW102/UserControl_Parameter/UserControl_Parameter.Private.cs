@@ -144,7 +144,7 @@ namespace SYNETIX
 			// 新種別のデフォルトを読み込む（種別での初期化）
 			LoadInitParameter(newSelectType);
 
-			if (_iTypeDisp != ( int )PROLIST_LIST_INDEX.PARAMCALL_NAME)
+			if (_iTypeDisp != UserControl_HistoryList.TYPE_ConnectedTool)
 			{
 				// ツール接続以外
 				//「選択した工具情報のデフォルト値が読み込まれます、よろしいですか」

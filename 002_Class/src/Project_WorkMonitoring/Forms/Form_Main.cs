@@ -81,7 +81,7 @@ namespace SYNETIX
 
             this.Enabled = false;
 
-            iRet = uctrParameter.Save(ref strFile, ref strComent, true); //新規登録時は強制的に保存（ファイル名自動採番）
+            iRet = (int)uctrParameter.Save(ref strFile, ref strComent, true); //新規登録時は強制的に保存（ファイル名自動採番）
             if (iRet == 0)
             {
                 MakeParameterList(iSelectedToolNumber, false);
@@ -113,7 +113,7 @@ namespace SYNETIX
 
             this.Enabled = false;
 
-            iRet = uctrParameter.Save(ref strFile, ref strComment, false); //FALSE=保存、TRUE=新規保存
+            iRet = (int)uctrParameter.Save(ref strFile, ref strComment, false); //FALSE=保存、TRUE=新規保存
 
             if (iRet == 0)
             {
@@ -133,14 +133,14 @@ namespace SYNETIX
 
             string strPath = "";
 
-            int iRet = uctrParameter.EditParameTextAll();
+            int iRet = (int)uctrParameter.EditParameTextAll();
             if (iRet != 0)
             {
                 this.Enabled = true;
                 return;
             }
 
-            iRet = CommonDefine.FileNameFromSaveFileDialog(saveFileDialog_History, Properties.Resources.CCDstrCsvFile, CommonDefine.EXT_CSV, ref strPath);
+            iRet = (int)CommonDefine.FileNameFromSaveFileDialog(saveFileDialog_History, Properties.Resources.CCDstrCsvFile, CommonDefine.EXT_CSV, ref strPath);
             if (iRet != 0)
             {
                 this.Enabled = true;
@@ -184,11 +184,11 @@ namespace SYNETIX
             this.Enabled = false;
             dataGridView_ColorChange(false);
 
-            int iRet = uctrParameter.Apply(ref clsPI);
+            int iRet = (int)uctrParameter.Apply(ref clsPI);
 
             if (iRet == 0)
             {
-                CommResult cresEQ = await ctrToolManage.SetParameterToTool(lstToolInfo[iSelectedToolNumber].COMname, clsPI, strS);
+                ScrewDriverManagement.ScrewDriverResult cresEQ = await ctrToolManage.SetParameterToTool(lstToolInfo[iSelectedToolNumber].COMname, clsPI, strS);
                 if (cresEQ.bResult)
                 {
                     lstToolInfo[iSelectedToolNumber].ParameterInfo = clsPI.Clone();
@@ -501,7 +501,7 @@ namespace SYNETIX
 
             for (int i = 0; i < CommonDefine.ListModelType.Count(); i++)
             {
-                if(CommonDefine.ListModelGroup[i] == CommonDefine.CONNECT_TOOL.EYFMT)
+                if(CommonDefine.ListModelGroup[i] == CommonDefine.CONNECT_TOOL.SYNETIX1)
                 {
                     strEYFMT += CommonDefine.ListModelType[i] + strSpace;
                 }
@@ -552,11 +552,11 @@ namespace SYNETIX
                 string strMsg = Properties.Resources.MSG_FMN05 + System.Environment.NewLine;
                 strMsg += Properties.Resources.MSG_CCD15;
 
-                Form_MessageDialog MSG = new Form_MessageDialog(Properties.Resources.CMNstrMsgTitleConfirmation, strMsg,
+                Form_MessageDialog MSG2 = new Form_MessageDialog(Properties.Resources.CMNstrMsgTitleConfirmation, strMsg,
                     Properties.Resources.CMNbtnNO, Properties.Resources.CMNbtnYES, true, false, true); //ok_ng_flag
 
-                DialogResult dlgret2 = MSG.ShowDialog();
-                MSG.Dispose();
+                DialogResult dlgret2 = MSG2.ShowDialog();
+                MSG2.Dispose();
                 if (dlgret2 != DialogResult.Yes)
                 {
                     this.Enabled = true;

@@ -9,10 +9,6 @@ using System.Threading;
 using System.Timers;
 using System.Media;
 using SYNETIX.Properties;
-using SYNETIX.Parameter;
-using libEYFSW102;
-using libEYFSW102.Combining;
-using libEYFSW102.Parameter;
 using System.Management;
 
 namespace SYNETIX

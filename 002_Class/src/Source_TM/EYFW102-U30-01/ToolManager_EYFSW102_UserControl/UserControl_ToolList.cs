@@ -19,6 +19,13 @@ namespace SYNETIX
         /// Tool type of the debug data in flash memory //
         /// </summary>
         private const int MODEL_TYPE_DEBUG_IN_FLASH_MEMORY = -4;
+        /// <summary>
+        /// ツールアイコンの種類（ToolInformation.Icon）
+        /// </summary>
+        public enum IconId
+        {
+            ICON_TOOL = 0
+        }
 
         public UserControl_ToolList(List<ToolInformation> lstTInfo,bool blnRole)
         {

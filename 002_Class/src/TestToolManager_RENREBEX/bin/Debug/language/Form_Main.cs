@@ -452,7 +452,7 @@ namespace SYNETIX
 
             if (iColumn > 0 && iRow >= 0)
             {
-                int iNum = lstWorkSummary[iRow].WorkNumber;
+                int iNum = (int)lstWorkSummary[iRow].WorkNumber;
 
                 string sdtpath = lstWorkSummary[iRow].FolderPath + System.IO.Path.DirectorySeparatorChar + lstWorkSummary[iRow].SdtFileName;
 
