@@ -10,13 +10,19 @@ namespace SYNETIX.Tests
     /// <summary>
     /// テスト用: 非同期の処理を、メッセージループのあるUIスレッドで最後まで走らせる。
     /// 走っている間 50ms ごとに、開いているフォームそれぞれを fnAnswer に渡す（モーダルの画面に答えるため）。
+    /// UIスレッドはテスト全体で1本（Mono では2本目のUIスレッドのループが動かないため）。
     /// </summary>
     public static class UiThread
     {
+        private static SynchronizationContext ctxUi;
+        private static readonly object objLock = new object();
+
         public static void Run(Func<Task> fnJob, Action<Form> fnAnswer, int iTimeoutMs = 60000)
         {
             Exception exJob = null;
-            Thread th = new Thread(() =>
+            ManualResetEvent evDone = new ManualResetEvent(false);
+
+            Context().Post(_ =>
             {
                 Task tJob = null;
                 bool bStarted = false;
@@ -37,20 +43,18 @@ namespace SYNETIX.Tests
                     if (tJob != null && tJob.IsCompleted)
                     {
                         tm.Stop();
-                        Application.ExitThread();
+                        tm.Dispose();
+                        if (tJob.IsFaulted)
+                        {
+                            exJob = tJob.Exception.InnerException;
+                        }
+                        evDone.Set();
                     }
                 };
                 tm.Start();
-                Application.Run();
-                tm.Dispose();
-                if (tJob.IsFaulted)
-                {
-                    exJob = tJob.Exception.InnerException;
-                }
-            });
-            th.SetApartmentState(ApartmentState.STA);
-            th.Start();
-            if (!th.Join(iTimeoutMs))
+            }, null);
+
+            if (!evDone.WaitOne(iTimeoutMs))
             {
                 throw new TimeoutException("UI job did not finish");
             }
@@ -72,6 +76,29 @@ namespace SYNETIX.Tests
                 return true;
             }
             return false;
+        }
+
+        private static SynchronizationContext Context()
+        {
+            lock (objLock)
+            {
+                if (ctxUi == null)
+                {
+                    ManualResetEvent evReady = new ManualResetEvent(false);
+                    Thread th = new Thread(() =>
+                    {
+                        ctxUi = new WindowsFormsSynchronizationContext();
+                        SynchronizationContext.SetSynchronizationContext(ctxUi);
+                        evReady.Set();
+                        Application.Run();
+                    });
+                    th.IsBackground = true;
+                    th.SetApartmentState(ApartmentState.STA);
+                    th.Start();
+                    evReady.WaitOne();
+                }
+                return ctxUi;
+            }
         }
     }
 }
