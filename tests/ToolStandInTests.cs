@@ -39,6 +39,23 @@ namespace SYNETIX.Tests
             return eJob.Tinfo.Find(n => n.SerialNumber == SERIAL);
         }
 
+        // ペアリングしてから、その接続中のツールで job を走らせる
+        private static void PairAndRun(StandInToolFolder clsTools, Func<ScrewDriverManagement, ToolInformation, Task> fnJob)
+        {
+            CommonDefine.SetTopDataFolderPath(clsTools.DataFolder);
+            UiThread.Run(async () =>
+            {
+                ScrewDriverManagement clsMgr = new ScrewDriverManagement(null);
+                await fnJob(clsMgr, await PairAsync(clsMgr, clsTools));
+            }, Answer);
+        }
+
+        // 書き出されたCSV（1つ）の行
+        private static string[] CsvLines(StandInToolFolder clsTools, string strKind)
+        {
+            return File.ReadAllLines(Directory.GetFiles(Path.Combine(clsTools.DataFolder, strKind, SERIAL), "*.csv").Single());
+        }
+
         // ジョブ2: 起動時のペアリング（時計がずれていれば合わせる）
         [Fact]
         public void PairingAtStartReadsTheToolAndSetsItsClock()
@@ -49,10 +66,7 @@ namespace SYNETIX.Tests
                 clsTools.WriteValue("COM5", "tool.txt", "ClockOffset", "-3600");
                 ToolInformation clsTool = null;
 
-                UiThread.Run(async () =>
-                {
-                    clsTool = await PairAsync(new ScrewDriverManagement(null), clsTools);
-                }, Answer);
+                PairAndRun(clsTools, (clsMgr, clsPaired) => Task.FromResult(clsTool = clsPaired));
 
                 Assert.True(clsTool.Connected);
                 Assert.Equal("COM5", clsTool.COMname);
@@ -98,10 +112,8 @@ namespace SYNETIX.Tests
                 clsTools.AddTool();
                 bool bAfterUnplug = true, bAfterPlug = false;
 
-                UiThread.Run(async () =>
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
                 {
-                    ScrewDriverManagement clsMgr = new ScrewDriverManagement(null);
-                    ToolInformation clsTool = await PairAsync(clsMgr, clsTools);
                     TaskCompletionSource<bool> tcsPlug = new TaskCompletionSource<bool>();
                     clsMgr.ToolInfoPlugEvent += (s, e) => tcsPlug.TrySetResult(true);
 
@@ -116,7 +128,7 @@ namespace SYNETIX.Tests
                     clsMgr.PlugUnplugUSB(false, "", 0, false, null, false);
                     await tcsPlug.Task;
                     bAfterPlug = clsMgr.GetToolList().Find(n => n.SerialNumber == SERIAL).Connected;
-                }, Answer);
+                });
 
                 Assert.False(bAfterUnplug);
                 Assert.True(bAfterPlug);
@@ -135,15 +147,13 @@ namespace SYNETIX.Tests
                 ScrewDriverManagement.ScrewDriverResult stResult = new ScrewDriverManagement.ScrewDriverResult();
                 int iKept = -1;
 
-                UiThread.Run(async () =>
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
                 {
-                    ScrewDriverManagement clsMgr = new ScrewDriverManagement(null);
-                    ToolInformation clsTool = await PairAsync(clsMgr, clsTools);
                     stResult = await clsMgr.GetWorkInfoFromTool(clsTool.COMname, clsTool.SerialNumber, null, 5);
                     await clsMgr.ClearWorkInfoInTool(clsTool.COMname, false);
                     iKept = Directory.GetFiles(Path.Combine(clsTools.ToolPath(), "works")).Length;
                     await clsMgr.ClearWorkInfoInTool(clsTool.COMname, true);
-                }, Answer);
+                });
 
                 Assert.True(stResult.bResult);
                 Assert.Equal(2, iKept);
@@ -182,10 +192,8 @@ namespace SYNETIX.Tests
                 bool bWritten = false, bRefused = true;
                 double dNow = 0;
 
-                UiThread.Run(async () =>
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
                 {
-                    ScrewDriverManagement clsMgr = new ScrewDriverManagement(null);
-                    ToolInformation clsTool = await PairAsync(clsMgr, clsTools);
                     ParameterInfo clsEdit = clsTool.ParameterInfo.Clone();
                     clsEdit.TorqueTarget = 150;
                     bWritten = (await clsMgr.SetParameterToTool(clsTool.COMname, clsEdit)).bResult;
@@ -195,7 +203,7 @@ namespace SYNETIX.Tests
 
                     await clsMgr.GetNowParameter(clsTool.COMname, clsTool.SerialNumber);
                     dNow = clsMgr.rtnPinfo.TorqueTarget;
-                }, Answer);
+                });
 
                 Assert.True(bWritten);
                 Assert.False(bRefused);
@@ -213,10 +221,8 @@ namespace SYNETIX.Tests
                 double dTarget = 0;
                 int iAlarm = 0;
 
-                UiThread.Run(async () =>
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
                 {
-                    ScrewDriverManagement clsMgr = new ScrewDriverManagement(null);
-                    ToolInformation clsTool = await PairAsync(clsMgr, clsTools);
                     ParameterInfo clsEdit = clsTool.ParameterInfo.Clone();
                     clsEdit.TorqueTarget = 200;
                     await clsMgr.SetParameterToTool(clsTool.COMname, clsEdit);
@@ -227,7 +233,7 @@ namespace SYNETIX.Tests
                     await clsMgr.GetNowParameter(clsTool.COMname, clsTool.SerialNumber);
                     dTarget = clsMgr.rtnPinfo.TorqueTarget;
                     iAlarm = (await clsMgr.GetMaintenanceAlarmFromTool(clsTool.COMname)).iMainteIntervalAlarm;
-                }, Answer);
+                });
 
                 Assert.Equal(100, dTarget);
                 Assert.Equal(100, iAlarm);
@@ -244,10 +250,8 @@ namespace SYNETIX.Tests
                 clsTools.AddWork("COM5", 1, new DateTime(2024, 5, 2, 9, 0, 0), 110, 20);
                 bool bAcquired = false;
 
-                UiThread.Run(async () =>
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
                 {
-                    ScrewDriverManagement clsMgr = new ScrewDriverManagement(null);
-                    ToolInformation clsTool = await PairAsync(clsMgr, clsTools);
                     bAcquired = (await clsMgr.GetWorkInfoFromTool(clsTool.COMname, clsTool.SerialNumber, CommonDefine.OffsetAcquireFolder, 5)).bResult;
                     await clsMgr.ClearWorkInfoInTool(clsTool.COMname, true);
 
@@ -255,7 +259,7 @@ namespace SYNETIX.Tests
                     clsOffset.TorqueOffsetCT = 62.5;
                     clsOffset.TorqueOffsetDT = -1.25;
                     await clsMgr.SetParameterToTool(clsTool.COMname, clsOffset);
-                }, Answer);
+                });
 
                 Assert.True(bAcquired);
                 string[] strFiles = Directory.GetFiles(Path.Combine(clsTools.HistoryFolder, SERIAL, CommonDefine.OffsetAcquireFolder));
@@ -277,10 +281,8 @@ namespace SYNETIX.Tests
                 ScrewDriverManagement.ScrewDriverResult stRTC = new ScrewDriverManagement.ScrewDriverResult();
                 int iAlarm = 0;
 
-                UiThread.Run(async () =>
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
                 {
-                    ScrewDriverManagement clsMgr = new ScrewDriverManagement(null);
-                    ToolInformation clsTool = await PairAsync(clsMgr, clsTools);
                     clsTools.WriteValue("COM5", "tool.txt", "ClockOffset", "30");
                     clsTools.WriteValue("COM5", "tool.txt", "RTCBattery", "1");
                     stRTC = await clsMgr.GetRTCfromTool(clsTool.COMname, null);
@@ -288,13 +290,118 @@ namespace SYNETIX.Tests
                     await clsMgr.SetSerialNOtoTool(clsTool.COMname, "NH1WP00000002", null);
                     await clsMgr.SetMaintenanceAlarmToTool(clsTool.COMname, 250, null);
                     iAlarm = (await clsMgr.GetMaintenanceAlarmFromTool(clsTool.COMname)).iMainteIntervalAlarm;
-                }, Answer);
+                });
 
                 Assert.InRange((stRTC.dtRTC - DateTime.Now).TotalSeconds, 20, 31);
                 Assert.Equal(1, stRTC.iRTCbattery);
                 Assert.Equal("0", clsTools.ReadValue("COM5", "tool.txt", "ClockOffset"));
                 Assert.Equal("NH1WP00000002", clsTools.ReadValue("COM5", "tool.txt", "Serial"));
                 Assert.Equal(250, iAlarm);
+            }
+        }
+
+        // ジョブ35: ファームウェア更新（フレームに分けて送り、ツールは受け取ったイメージを持つ）
+        [Fact]
+        public void FirmwareFileIsTransferredToTheTool()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                byte[] bFirm = new byte[5000];
+                new Random(1).NextBytes(bFirm);
+                byte[] bHead = { 0x00, 0x02, 0x00, 0x08, 0x00, 0x00, 0x13, 0x88 };
+                Array.Copy(bHead, bFirm, 8);
+                string strFile = Path.Combine(clsTools.Root, "fw.sfw");
+                File.WriteAllBytes(strFile, bFirm);
+                bool bResult = false;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                    bResult = (await clsMgr.SendFirmwareProc(clsTool.COMname, clsTool.SerialNumber, strFile)).bResult);
+
+                Assert.True(bResult);
+                Assert.Equal(bFirm, File.ReadAllBytes(Path.Combine(clsTools.ToolPath(), "firmware.bin")));
+            }
+        }
+
+        // ジョブ36: 操作履歴を Log\シリアル\日時.csv に
+        [Fact]
+        public void EventLogIsSavedAsCsv()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                File.WriteAllLines(Path.Combine(clsTools.ToolPath(), "eventlog.txt"), new[] { "2024/05/01 08:00:00 0x1234", "2024/05/01 08:05:10 0x0042 0x0001" });
+                bool bResult = false;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                    bResult = (await clsMgr.GetEventLogDataFromTool(clsTool.COMname, clsTool.SerialNumber, 0)).bResult);
+
+                Assert.True(bResult);
+                string[] strLines = CsvLines(clsTools, CommonDefine.STR_LOG);
+                Assert.Equal(3, strLines.Length);
+                Assert.StartsWith("2,2024/05/01,08:05:10,0x0042,0x0001,", strLines[2]);
+            }
+        }
+
+        // ジョブ37: 統計を Statistics\シリアル\日時.csv に
+        [Fact]
+        public void StatisticsAreSavedAsCsv()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                File.WriteAllLines(Path.Combine(clsTools.ToolPath(), "statistics.txt"), new[] { "2024/05/01 08:00:00 1 2 3 4 5 6 7 8 9 10 11" });
+                bool bResult = false;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                    bResult = (await clsMgr.GetStatisticsDataFromTool(clsTool.COMname, clsTool.SerialNumber, 0)).bResult);
+
+                Assert.True(bResult);
+                Assert.Contains("1,2,3,4,5,6,7,8,9,10,11", CsvLines(clsTools, CommonDefine.STR_STATISTICS)[1]);
+            }
+        }
+
+        // ジョブ38: 無線状態を WirelessStatus\シリアル\日時.csv に
+        [Fact]
+        public void WirelessStatusIsSavedAsCsv()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                File.WriteAllLines(Path.Combine(clsTools.ToolPath(), "wireless.txt"),
+                    new[] { "2024/05/01 08:00:00 11 -60 500 3 40 12 " + string.Join(" ", Enumerable.Range(1, 21)) });
+                bool bResult = false;
+                WorkWireless.WorkWirelessInfo clsWireless = new WorkWireless.WorkWirelessInfo();
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                {
+                    bResult = (await clsMgr.GetWirelessStatusDataFromTool(clsTool.COMname, clsTool.SerialNumber)).bResult;
+                    clsWireless = clsMgr.rtnWList;
+                });
+
+                Assert.True(bResult);
+                Assert.Equal("-60", clsWireless.RSSI);
+                Assert.Equal("21", clsWireless.Rate21);
+                Assert.Equal(2, CsvLines(clsTools, CommonDefine.STR_WIRELESS).Length);
+            }
+        }
+
+        // ジョブ39: デバッグログ（指定アドレスから指定バイト数）を DebugLog\シリアル\日時.bin に
+        [Fact]
+        public void DebugLogIsSavedAsBin()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                File.WriteAllText(Path.Combine(clsTools.ToolPath(), "debuglog.txt"), string.Join(" ", Enumerable.Range(0, 64).Select(i => i.ToString("X2"))));
+                bool bResult = false;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                    bResult = (await clsMgr.GetDebugLogDataFromTool(clsTool.COMname, clsTool.SerialNumber, "0x10", 16)).bResult);
+
+                Assert.True(bResult);
+                string strBin = Directory.GetFiles(Path.Combine(clsTools.DataFolder, CommonDefine.STR_DEBUGLOG, SERIAL)).Single();
+                Assert.Equal(Enumerable.Range(16, 16).Select(i => (byte)i), File.ReadAllBytes(strBin));
             }
         }
     }
