@@ -65,8 +65,8 @@ namespace SYNETIX
             AddParamRow(Properties.Resources.UPRlblShutOffTorque + strTrq, p => TorqueText(p.TorqueTarget, "F1"));
             AddParamRow(Properties.Resources.UPRlblUpperTorqueLimit + strTrq, p => p.TorqueMAXlimitFlag ? TorqueText(p.TorqueMAXlimit, "F1") : strOFF);
             AddParamRow(Properties.Resources.UPRlblLowerTorqueLimit + strTrq, p => p.TorqueMINlimitFlag ? TorqueText(p.TorqueMINlimit, "F1") : strOFF);
-            AddParamRow(Properties.Resources.UPRlblOffset + " " + Properties.Resources.UPRlblOffsetSlope, p => TorqueText(p.TorqueOffsetCT, "F2"));
-            AddParamRow(Properties.Resources.UPRlblOffset + " " + Properties.Resources.UPRlblOffsetIntercept, p => TorqueText(p.TorqueOffsetDT, "F2"));
+            AddParamRow(Properties.Resources.UPRlblOffsetSlope, p => TorqueText(p.TorqueOffsetCT, "F2"));
+            AddParamRow(Properties.Resources.UPRlblOffsetIntercept, p => TorqueText(p.TorqueOffsetDT, "F2"));
 
             // 角度
             AddParamRow(Properties.Resources.UPRchkAngleShutoffByAngleError.Replace(CommonDefine.SUB_NEWLINE, ""),

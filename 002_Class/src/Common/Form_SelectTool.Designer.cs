@@ -54,7 +54,7 @@ namespace SYNETIX
             this.dataGridView_Display.ReadOnly = true;
             this.dataGridView_Display.RowHeadersVisible = false;
             this.dataGridView_Display.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView_Display.Size = new System.Drawing.Size(280, 300);
+            this.dataGridView_Display.Size = new System.Drawing.Size(320, 300);
             this.dataGridView_Display.TabIndex = 0;
             this.dataGridView_Display.SelectionChanged += new System.EventHandler(this.dataGridView_SelectionChanged);
             // 
@@ -64,7 +64,7 @@ namespace SYNETIX
             this.dataGridView_Display_Model.Name = "dataGridView_Display_Model";
             this.dataGridView_Display_Model.ReadOnly = true;
             this.dataGridView_Display_Model.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridView_Display_Model.Width = 90;
+            this.dataGridView_Display_Model.Width = 100;
             // 
             // dataGridView_Display_Serial
             // 
@@ -72,15 +72,15 @@ namespace SYNETIX
             this.dataGridView_Display_Serial.Name = "dataGridView_Display_Serial";
             this.dataGridView_Display_Serial.ReadOnly = true;
             this.dataGridView_Display_Serial.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridView_Display_Serial.Width = 110;
+            this.dataGridView_Display_Serial.Width = 125;
             // 
             // dataGridView_Display_Status
             // 
-            this.dataGridView_Display_Status.HeaderText = "Status";
+            this.dataGridView_Display_Status.HeaderText = "";
             this.dataGridView_Display_Status.Name = "dataGridView_Display_Status";
             this.dataGridView_Display_Status.ReadOnly = true;
             this.dataGridView_Display_Status.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridView_Display_Status.Width = 75;
+            this.dataGridView_Display_Status.Width = 90;
             // 
             // dataGridView_Hide
             // 
@@ -93,13 +93,13 @@ namespace SYNETIX
             this.dataGridView_Hide_Model,
             this.dataGridView_Hide_Serial,
             this.dataGridView_Hide_Status});
-            this.dataGridView_Hide.Location = new System.Drawing.Point(408, 35);
+            this.dataGridView_Hide.Location = new System.Drawing.Point(448, 35);
             this.dataGridView_Hide.MultiSelect = false;
             this.dataGridView_Hide.Name = "dataGridView_Hide";
             this.dataGridView_Hide.ReadOnly = true;
             this.dataGridView_Hide.RowHeadersVisible = false;
             this.dataGridView_Hide.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView_Hide.Size = new System.Drawing.Size(280, 300);
+            this.dataGridView_Hide.Size = new System.Drawing.Size(320, 300);
             this.dataGridView_Hide.TabIndex = 3;
             this.dataGridView_Hide.SelectionChanged += new System.EventHandler(this.dataGridView_SelectionChanged);
             // 
@@ -109,7 +109,7 @@ namespace SYNETIX
             this.dataGridView_Hide_Model.Name = "dataGridView_Hide_Model";
             this.dataGridView_Hide_Model.ReadOnly = true;
             this.dataGridView_Hide_Model.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridView_Hide_Model.Width = 90;
+            this.dataGridView_Hide_Model.Width = 100;
             // 
             // dataGridView_Hide_Serial
             // 
@@ -117,15 +117,15 @@ namespace SYNETIX
             this.dataGridView_Hide_Serial.Name = "dataGridView_Hide_Serial";
             this.dataGridView_Hide_Serial.ReadOnly = true;
             this.dataGridView_Hide_Serial.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridView_Hide_Serial.Width = 110;
+            this.dataGridView_Hide_Serial.Width = 125;
             // 
             // dataGridView_Hide_Status
             // 
-            this.dataGridView_Hide_Status.HeaderText = "Status";
+            this.dataGridView_Hide_Status.HeaderText = "";
             this.dataGridView_Hide_Status.Name = "dataGridView_Hide_Status";
             this.dataGridView_Hide_Status.ReadOnly = true;
             this.dataGridView_Hide_Status.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridView_Hide_Status.Width = 75;
+            this.dataGridView_Hide_Status.Width = 90;
             // 
             // label_Display
             // 
@@ -141,7 +141,7 @@ namespace SYNETIX
             // 
             this.label_Hide.AutoSize = true;
             this.label_Hide.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label_Hide.Location = new System.Drawing.Point(408, 14);
+            this.label_Hide.Location = new System.Drawing.Point(448, 14);
             this.label_Hide.Name = "label_Hide";
             this.label_Hide.Size = new System.Drawing.Size(60, 14);
             this.label_Hide.TabIndex = 11;
@@ -153,7 +153,7 @@ namespace SYNETIX
             this.button_Hide.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button_Hide.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.button_Hide.ForeColor = System.Drawing.SystemColors.ControlLightLight;
-            this.button_Hide.Location = new System.Drawing.Point(302, 140);
+            this.button_Hide.Location = new System.Drawing.Point(342, 140);
             this.button_Hide.Name = "button_Hide";
             this.button_Hide.Size = new System.Drawing.Size(96, 37);
             this.button_Hide.TabIndex = 1;
@@ -167,7 +167,7 @@ namespace SYNETIX
             this.button_Display.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button_Display.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.button_Display.ForeColor = System.Drawing.SystemColors.ControlLightLight;
-            this.button_Display.Location = new System.Drawing.Point(302, 190);
+            this.button_Display.Location = new System.Drawing.Point(342, 190);
             this.button_Display.Name = "button_Display";
             this.button_Display.Size = new System.Drawing.Size(96, 37);
             this.button_Display.TabIndex = 2;
@@ -181,7 +181,7 @@ namespace SYNETIX
             this.button_OK.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button_OK.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.button_OK.ForeColor = System.Drawing.SystemColors.ControlLightLight;
-            this.button_OK.Location = new System.Drawing.Point(520, 355);
+            this.button_OK.Location = new System.Drawing.Point(600, 355);
             this.button_OK.Name = "button_OK";
             this.button_OK.Size = new System.Drawing.Size(84, 37);
             this.button_OK.TabIndex = 4;
@@ -196,7 +196,7 @@ namespace SYNETIX
             this.button_Cancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.button_Cancel.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.button_Cancel.ForeColor = System.Drawing.SystemColors.ControlLightLight;
-            this.button_Cancel.Location = new System.Drawing.Point(610, 355);
+            this.button_Cancel.Location = new System.Drawing.Point(690, 355);
             this.button_Cancel.Name = "button_Cancel";
             this.button_Cancel.Size = new System.Drawing.Size(84, 37);
             this.button_Cancel.TabIndex = 5;
@@ -209,7 +209,7 @@ namespace SYNETIX
             this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pictureBox1.Location = new System.Drawing.Point(0, 350);
             this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(700, 48);
+            this.pictureBox1.Size = new System.Drawing.Size(780, 48);
             this.pictureBox1.TabIndex = 6;
             this.pictureBox1.TabStop = false;
             // 
@@ -217,7 +217,7 @@ namespace SYNETIX
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.CancelButton = this.button_Cancel;
-            this.ClientSize = new System.Drawing.Size(700, 398);
+            this.ClientSize = new System.Drawing.Size(780, 398);
             this.Controls.Add(this.button_OK);
             this.Controls.Add(this.button_Cancel);
             this.Controls.Add(this.button_Display);
