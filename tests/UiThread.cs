@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -8,59 +7,46 @@ using System.Windows.Forms;
 namespace SYNETIX.Tests
 {
     /// <summary>
-    /// テスト用: 非同期の処理を、メッセージループのあるUIスレッドで最後まで走らせる。
-    /// 走っている間 50ms ごとに、開いているフォームそれぞれを fnAnswer に渡す（モーダルの画面に答えるため）。
-    /// UIスレッドはテスト全体で1本（Mono では2本目のUIスレッドのループが動かないため）。
+    /// テスト用: 非同期の処理を、このスレッドでメッセージを回しながら最後まで走らせる
+    /// （処理の await の続きはこのスレッドに戻る）。走っている間 50ms ごとに、開いているフォームそれぞれを
+    /// fnAnswer に渡す（モーダルの画面に答えるため。タイマーはその画面のループの中でも動く）。
     /// </summary>
     public static class UiThread
     {
-        private static SynchronizationContext ctxUi;
-        private static readonly object objLock = new object();
-
         public static void Run(Func<Task> fnJob, Action<Form> fnAnswer, int iTimeoutMs = 60000)
         {
-            Exception exJob = null;
-            ManualResetEvent evDone = new ManualResetEvent(false);
-
-            Context().Post(_ =>
+            SynchronizationContext ctxOrg = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            System.Windows.Forms.Timer tm = new System.Windows.Forms.Timer();
+            try
             {
-                Task tJob = null;
-                bool bStarted = false;
-                System.Windows.Forms.Timer tm = new System.Windows.Forms.Timer();
                 tm.Interval = 50;
                 tm.Tick += (s, e) =>
                 {
-                    if (!bStarted)
-                    {
-                        // 処理の中で画面が開いても、このタイマーはその画面のループで動き続ける
-                        bStarted = true;
-                        tJob = fnJob();
-                    }
                     foreach (Form fm in Application.OpenForms.Cast<Form>().ToArray())
                     {
                         fnAnswer?.Invoke(fm);
                     }
-                    if (tJob != null && tJob.IsCompleted)
-                    {
-                        tm.Stop();
-                        tm.Dispose();
-                        if (tJob.IsFaulted)
-                        {
-                            exJob = tJob.Exception.InnerException;
-                        }
-                        evDone.Set();
-                    }
                 };
                 tm.Start();
-            }, null);
 
-            if (!evDone.WaitOne(iTimeoutMs))
-            {
-                throw new TimeoutException("UI job did not finish");
+                Task tJob = fnJob();
+                DateTime dtEnd = DateTime.Now.AddMilliseconds(iTimeoutMs);
+                while (!tJob.IsCompleted)
+                {
+                    if (DateTime.Now > dtEnd)
+                    {
+                        throw new TimeoutException("UI job did not finish");
+                    }
+                    Application.DoEvents();
+                    Thread.Sleep(5);
+                }
+                tJob.GetAwaiter().GetResult();
             }
-            if (exJob != null)
+            finally
             {
-                ExceptionDispatchInfo.Capture(exJob).Throw();
+                tm.Dispose();
+                SynchronizationContext.SetSynchronizationContext(ctxOrg);
             }
         }
 
@@ -76,29 +62,6 @@ namespace SYNETIX.Tests
                 return true;
             }
             return false;
-        }
-
-        private static SynchronizationContext Context()
-        {
-            lock (objLock)
-            {
-                if (ctxUi == null)
-                {
-                    ManualResetEvent evReady = new ManualResetEvent(false);
-                    Thread th = new Thread(() =>
-                    {
-                        ctxUi = new WindowsFormsSynchronizationContext();
-                        SynchronizationContext.SetSynchronizationContext(ctxUi);
-                        evReady.Set();
-                        Application.Run();
-                    });
-                    th.IsBackground = true;
-                    th.SetApartmentState(ApartmentState.STA);
-                    th.Start();
-                    evReady.WaitOne();
-                }
-                return ctxUi;
-            }
         }
     }
 }

@@ -4,9 +4,10 @@
 //   フォルダの各サブフォルダ。フォルダ名がCOMポート名）につきシリアルポート1つを返す:
 //   Caption "SYNETIX stand-in tool (COM5)"、DeviceID "USB\VID_04DA&PID_4050\COM5"。
 //   （プログラムが投げる問い合わせはシリアルポートの一覧だけなので、問い合わせ文は解釈しない。）
-// ・抜き差し: 最初に検索されたときからツールのフォルダを見張り、フォルダが現れたら DBT_DEVICEARRIVAL、
+// ・抜き差し: 最初に検索されたときからツールのフォルダを0.5秒ごとに見張り、フォルダが現れたら DBT_DEVICEARRIVAL、
 //   消えたら DBT_DEVICEREMOVECOMPLETE の WM_DEVICECHANGE を、Windows と同じく開いているトップレベルの
-//   ウィンドウ全部へ、それぞれのUIスレッドで WndProc に渡す。
+//   ウィンドウ全部へ、それぞれのUIスレッドで WndProc に渡す（WndProc は protected なのでリフレクションで呼ぶ）。
+//   SYNETIX_STANDIN_TOOLS そのものが変わったときは知らせずに見張り直す。
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
@@ -101,6 +102,7 @@ namespace System.Management
         private static readonly object objLock = new object();
         private static System.Threading.Timer tmPoll;
         private static List<string> lstLastPort;
+        private static string strLastRoot;
 
         /// <summary>
         /// 今あるツールのCOMポート名（フォルダ名の順）
@@ -121,6 +123,7 @@ namespace System.Management
             {
                 if (tmPoll == null)
                 {
+                    strLastRoot = Environment.GetEnvironmentVariable(STANDIN_TOOLS_ENV);
                     lstLastPort = ToolPorts();
                     tmPoll = new System.Threading.Timer(Poll, null, POLL_INTERVAL, POLL_INTERVAL);
                 }
@@ -132,6 +135,14 @@ namespace System.Management
             lock (objLock)
             {
                 List<string> lstPort = ToolPorts();
+                string strRoot = Environment.GetEnvironmentVariable(STANDIN_TOOLS_ENV);
+                if (strRoot != strLastRoot)
+                {
+                    // 置き場所そのものが変わった（抜き差しではない）: 今の一覧から見張り直す
+                    strLastRoot = strRoot;
+                    lstLastPort = lstPort;
+                    return;
+                }
                 foreach (string strPort in lstLastPort.Except(lstPort))
                 {
                     Deliver(DBT_DEVICEREMOVECOMPLETE);
