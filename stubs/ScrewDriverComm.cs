@@ -15,6 +15,8 @@
 //   tool.txt          ツール本体の情報
 //       Model = EYFNH1WC            型番（ReadToolModelNumber。CommonDefine.ListModelType のどれか）
 //       Serial = NH1WC00000001      シリアル番号（13文字。空なら未設定で、空白13文字を返す）
+//                                   （プログラムはシリアルの先頭5文字に "EYF" を付けて型番とするので、ペアリング
+//                                    できるのは EYFNH1WC / EYFNH1WP、シリアル NH1WC / NH1WP + 8桁）
 //       ClockOffset = 0             ツール時計 − PC時計 [秒]。空なら時計未設定（NOT_INITIALIZED）
 //       RTCBattery = 0              0: RTC電池正常、0以外: 電池切れ
 //       MaintenanceAlarm = 0        メンテナンス間隔アラーム
@@ -41,9 +43,13 @@
 //   eventlog.txt      操作履歴。1行1件: yyyy/MM/dd HH:mm:ss イベントコード [予約]（0x付きで16進、無しで10進）
 //   statistics.txt    統計。1行1件: yyyy/MM/dd HH:mm:ss MAC1..MAC6 TLS1..TLS3 TLS4 WIFI（数値11個）
 //   wireless.txt      無線状態。1行1件: yyyy/MM/dd HH:mm:ss ch RSSI パケット数 最小RT 最大RT 平均RT 率1..率21
-//   debuglog.txt      デバッグ用メモリの内容（16進2桁のバイトを空白区切り、先頭がアドレス0）
+//                     操作履歴と統計の番号は行の順（1から）。GetEventLogData(n) / GetStatisticsData(n) は
+//                     新しい方から n 件（0以下は全件）。無線状態は読み出した全件を送る（プログラムは最後の1件を使う）。
+//   debuglog.txt      デバッグ用メモリの内容（16進2桁のバイトを空白区切り、先頭がアドレス0）。
+//                     GetDebugLogData(アドレス(16進、0x可), バイト数, シリアル) がその範囲を DebugLog\シリアル\日時.bin に書く。
 //   firmware.bin      （スタンドインが書く）最後に受信したファームウェアイメージ
 //
+// ■ 記録が1件も無ければ（works/、eventlog.txt などが空か無い） WORKINFO_NOT_SAVED を返す。
 // ■ ファームウェアファイル: 先頭8バイトがヘッダ（ビッグエンディアン）: ヘッダ種別(2バイト, 2)、
 //   ヘッダサイズ(2バイト)、ファイル全体のサイズ(4バイト)。受信したバイト数がファイルサイズと一致すれば受理する。
 // ■ パラメータの範囲: ツールは自機種グループの範囲表（プログラム自身の ParameterRange の MH1/MH2/NH1 表、
