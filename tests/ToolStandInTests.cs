@@ -1,0 +1,408 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SYNETIX.Tests
+{
+    /// <summary>
+    /// ツールとの仕事（スタンドインツール相手に ScrewDriverManagement を通して）
+    /// </summary>
+    public class ToolStandInTests
+    {
+        private const string SERIAL = "NH1WC00000001";
+
+        // 開いた画面に答える: ペアリング画面は「ペアリング／OK」を押し、確認の画面は Yes
+        private static void Answer(Form fm)
+        {
+            if (fm is Form_ToolInitialConnection)
+            {
+                UiThread.Click(fm, "button_Pairing");
+            }
+            else if (fm.Modal)
+            {
+                fm.DialogResult = DialogResult.Yes;
+            }
+        }
+
+        // 起動時と同じく MakeToolList でツールを探してペアリングし、そのツールを返す
+        private static async Task<ToolInformation> PairAsync(ScrewDriverManagement clsMgr, StandInToolFolder clsTools)
+        {
+            TaskCompletionSource<ScrewDriverManagement.ToolInfoEventArgs> tcs = new TaskCompletionSource<ScrewDriverManagement.ToolInfoEventArgs>();
+            clsMgr.ToolInfoJobEvent += (s, e) => tcs.TrySetResult(e);
+            clsMgr.ToolInfoPlugEvent += (s, e) => { };
+            clsMgr.MakeToolList(clsTools.HistoryFolder, true, false);
+            ScrewDriverManagement.ToolInfoEventArgs eJob = await tcs.Task;
+            return eJob.Tinfo.Find(n => n.SerialNumber == SERIAL);
+        }
+
+        // ペアリングしてから、その接続中のツールで job を走らせる
+        private static void PairAndRun(StandInToolFolder clsTools, Func<ScrewDriverManagement, ToolInformation, Task> fnJob)
+        {
+            CommonDefine.SetTopDataFolderPath(clsTools.DataFolder);
+            UiThread.Run(async () =>
+            {
+                ScrewDriverManagement clsMgr = new ScrewDriverManagement(null);
+                await fnJob(clsMgr, await PairAsync(clsMgr, clsTools));
+            }, Answer);
+        }
+
+        // 書き出されたCSV（1つ）の行
+        private static string[] CsvLines(StandInToolFolder clsTools, string strKind)
+        {
+            return File.ReadAllLines(Directory.GetFiles(Path.Combine(clsTools.DataFolder, strKind, SERIAL), "*.csv").Single());
+        }
+
+        // ジョブ2: 起動時のペアリング（時計がずれていれば合わせる）
+        [Fact]
+        public void PairingAtStartReadsTheToolAndSetsItsClock()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                clsTools.WriteValue("COM5", "tool.txt", "ClockOffset", "-3600");
+                ToolInformation clsTool = null;
+
+                PairAndRun(clsTools, (clsMgr, clsPaired) => Task.FromResult(clsTool = clsPaired));
+
+                Assert.True(clsTool.Connected);
+                Assert.Equal("COM5", clsTool.COMname);
+                Assert.Equal("EYFNH1WC", clsTool.ModelNumber);
+                Assert.Equal(100, clsTool.ParameterInfo.TorqueTarget);
+                Assert.Equal(100, clsTool.MainteIntervalAlarm);
+                Assert.Equal("1.02.03", clsTool.FirmwareVer[0]);
+                Assert.Equal("4.1.2.3", clsTool.FirmwareVer[4]);
+                Assert.True(File.Exists(Path.Combine(clsTools.HistoryFolder, SERIAL, CommonDefine.STR_SYNETIX + CommonDefine.EXT_TXT)));
+                Assert.Equal("0", clsTools.ReadValue("COM5", "tool.txt", "ClockOffset"));
+            }
+        }
+
+        // ジョブ2（ツールでないポート）: 応答が無いので再試行画面になり、中止すると一覧に載らない
+        [Fact]
+        public void PortWithoutAToolTimesOutAndIsNotPaired()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                Directory.CreateDirectory(clsTools.ToolPath("COM7"));
+                ScrewDriverManagement.ToolInfoEventArgs eJob = null;
+
+                UiThread.Run(async () =>
+                {
+                    ScrewDriverManagement clsMgr = new ScrewDriverManagement(null);
+                    TaskCompletionSource<ScrewDriverManagement.ToolInfoEventArgs> tcs = new TaskCompletionSource<ScrewDriverManagement.ToolInfoEventArgs>();
+                    clsMgr.ToolInfoJobEvent += (s, e) => tcs.TrySetResult(e);
+                    clsMgr.MakeToolList(clsTools.HistoryFolder, true, false);
+                    eJob = await tcs.Task;
+                }, fm => UiThread.Click(fm, "button_Cancel"));
+
+                Assert.Empty(eJob.Tinfo);
+                Assert.Empty(Directory.GetDirectories(clsTools.HistoryFolder));
+            }
+        }
+
+        // ジョブ3: 抜くと未接続になり、挿し直すとペアリングし直して接続に戻る
+        [Fact]
+        public void UnplugAndPlugUpdateTheConnectedState()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                bool bAfterUnplug = true, bAfterPlug = false;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                {
+                    TaskCompletionSource<bool> tcsPlug = new TaskCompletionSource<bool>();
+                    clsMgr.ToolInfoPlugEvent += (s, e) => tcsPlug.TrySetResult(true);
+
+                    // Form_Main.WndProc と同じ呼び方
+                    clsTools.RemoveTool();
+                    clsMgr.PlugUnplugUSB(false, "", 0, false, null, false);
+                    await tcsPlug.Task;
+                    bAfterUnplug = clsMgr.GetToolList().Find(n => n.SerialNumber == SERIAL).Connected;
+
+                    tcsPlug = new TaskCompletionSource<bool>();
+                    clsTools.AddTool();
+                    clsMgr.PlugUnplugUSB(false, "", 0, false, null, false);
+                    await tcsPlug.Task;
+                    bAfterPlug = clsMgr.GetToolList().Find(n => n.SerialNumber == SERIAL).Connected;
+                });
+
+                Assert.False(bAfterUnplug);
+                Assert.True(bAfterPlug);
+            }
+        }
+
+        // ジョブ9: 作業履歴を History\シリアル\日時\*.sdt に取り込み、ツールの記録は残す／消す
+        [Fact]
+        public void AcquiredHistoryIsSavedAsSdtAndKeptOrDeletedInTheTool()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                clsTools.AddWork("COM5", 1, new DateTime(2024, 5, 1, 10, 20, 30), 118.5, 600);
+                clsTools.AddWork("COM5", 2, new DateTime(2024, 5, 1, 10, 21, 0), 95.0, 10, false);
+                ScrewDriverManagement.ScrewDriverResult stResult = new ScrewDriverManagement.ScrewDriverResult();
+                int iKept = -1;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                {
+                    stResult = await clsMgr.GetWorkInfoFromTool(clsTool.COMname, clsTool.SerialNumber, null, 5);
+                    await clsMgr.ClearWorkInfoInTool(clsTool.COMname, false);
+                    iKept = Directory.GetFiles(Path.Combine(clsTools.ToolPath(), "works")).Length;
+                    await clsMgr.ClearWorkInfoInTool(clsTool.COMname, true);
+                });
+
+                Assert.True(stResult.bResult);
+                Assert.Equal(2, iKept);
+                Assert.Empty(Directory.GetFiles(Path.Combine(clsTools.ToolPath(), "works")));
+
+                string strFolder = Path.Combine(clsTools.HistoryFolder, SERIAL, stResult.strFolderName);
+                Assert.Equal(new[] { "00001.sdt", "00002.sdt" }, Array.ConvertAll(Directory.GetFiles(strFolder), Path.GetFileName).OrderBy(s => s));
+
+                List<WorkSummary> lstWork = new List<WorkSummary>();
+                Assert.True(CommonDefine.MakeWorkList(strFolder, ref lstWork));
+                WorkSummary clsFirst = lstWork.Find(w => w.SdtFileName == "00001.sdt");
+                Assert.Equal(new DateTime(2024, 5, 1, 10, 20, 30), clsFirst.WorkDateTime);
+                Assert.True(clsFirst.WorkResult);
+                Assert.Equal(118.5, clsFirst.TorqueResult, 1);
+                Assert.Equal(100, clsFirst.Parameter.TorqueTarget, 1);
+                Assert.False(lstWork.Find(w => w.SdtFileName == "00002.sdt").WorkResult);
+
+                byte[] bRaw = null;
+                List<WorkInformation.WaveInfo> lstWave = new List<WorkInformation.WaveInfo>();
+                WorkSummary clsWS = new WorkSummary();
+                double dCT = 0, dDT = 0;
+                Assert.True(CommonDefine.ReadSDTfile(Path.Combine(strFolder, "00001.sdt"), ref bRaw, ref lstWave, ref clsWS, ref dCT, ref dDT));
+                Assert.Equal(600, lstWave.Count);
+                Assert.Equal(1198u, lstWave[599].uiAngle);
+                Assert.Equal(118.5, lstWave[599].dTorque[0], 1);
+            }
+        }
+
+        // ジョブ23: パラメータの書込み（範囲外はツールが断り、元のまま）
+        [Fact]
+        public void ParametersWrittenToTheToolAreReadBackAndOutOfRangeIsRefused()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                bool bWritten = false, bRefused = true;
+                double dNow = 0;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                {
+                    ParameterInfo clsEdit = clsTool.ParameterInfo.Clone();
+                    clsEdit.TorqueTarget = 150;
+                    bWritten = (await clsMgr.SetParameterToTool(clsTool.COMname, clsEdit)).bResult;
+
+                    clsEdit.TorqueTarget = 400;
+                    bRefused = (await clsMgr.SetParameterToTool(clsTool.COMname, clsEdit)).bResult;
+
+                    await clsMgr.GetNowParameter(clsTool.COMname, clsTool.SerialNumber);
+                    dNow = clsMgr.rtnPinfo.TorqueTarget;
+                });
+
+                Assert.True(bWritten);
+                Assert.False(bRefused);
+                Assert.Equal(150, dNow);
+            }
+        }
+
+        // ジョブ30: 工場出荷状態に戻す（パラメータとメンテナンスアラーム）
+        [Fact]
+        public void FactoryResetRestoresTheShippedSettings()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                double dTarget = 0;
+                int iAlarm = 0;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                {
+                    ParameterInfo clsEdit = clsTool.ParameterInfo.Clone();
+                    clsEdit.TorqueTarget = 200;
+                    await clsMgr.SetParameterToTool(clsTool.COMname, clsEdit);
+                    await clsMgr.SetMaintenanceAlarmToTool(clsTool.COMname, 500, null);
+
+                    // Form_Main: 初期化 → パラメータとメンテナンスアラームを読み直す
+                    Assert.True((await clsMgr.SetFactoryResettoTool(clsTool.COMname)).bResult);
+                    await clsMgr.GetNowParameter(clsTool.COMname, clsTool.SerialNumber);
+                    dTarget = clsMgr.rtnPinfo.TorqueTarget;
+                    iAlarm = (await clsMgr.GetMaintenanceAlarmFromTool(clsTool.COMname)).iMainteIntervalAlarm;
+                });
+
+                Assert.Equal(100, dTarget);
+                Assert.Equal(100, iAlarm);
+            }
+        }
+
+        // ジョブ31: オフセット校正（Offset\Temporary へ取得してツールの記録を消し、CT/DTを適用する）
+        [Fact]
+        public void OffsetAcquireSavesToTemporaryAndApplyWritesCTDT()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                clsTools.AddWork("COM5", 1, new DateTime(2024, 5, 2, 9, 0, 0), 110, 20);
+                bool bAcquired = false;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                {
+                    bAcquired = (await clsMgr.GetWorkInfoFromTool(clsTool.COMname, clsTool.SerialNumber, CommonDefine.OffsetAcquireFolder, 5)).bResult;
+                    await clsMgr.ClearWorkInfoInTool(clsTool.COMname, true);
+
+                    ParameterInfo clsOffset = clsTool.ParameterInfo.Clone();
+                    clsOffset.TorqueOffsetCT = 62.5;
+                    clsOffset.TorqueOffsetDT = -1.25;
+                    await clsMgr.SetParameterToTool(clsTool.COMname, clsOffset);
+                });
+
+                Assert.True(bAcquired);
+                string[] strFiles = Directory.GetFiles(Path.Combine(clsTools.HistoryFolder, SERIAL, CommonDefine.OffsetAcquireFolder));
+                Assert.Single(strFiles);
+                Assert.EndsWith("_00001.sdt", strFiles[0]);
+                Assert.Empty(Directory.GetFiles(Path.Combine(clsTools.ToolPath(), "works")));
+                Assert.Equal("62.5", clsTools.ReadValue("COM5", "parameters.txt", "TorqueOffsetCT"));
+                Assert.Equal("-1.25", clsTools.ReadValue("COM5", "parameters.txt", "TorqueOffsetDT"));
+            }
+        }
+
+        // ジョブ34: 機器設定（時計、シリアル番号、メンテナンスアラーム）
+        [Fact]
+        public void DeviceOptionsChangeClockSerialAndMaintenanceAlarm()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                ScrewDriverManagement.ScrewDriverResult stRTC = new ScrewDriverManagement.ScrewDriverResult();
+                int iAlarm = 0;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                {
+                    clsTools.WriteValue("COM5", "tool.txt", "ClockOffset", "30");
+                    clsTools.WriteValue("COM5", "tool.txt", "RTCBattery", "1");
+                    stRTC = await clsMgr.GetRTCfromTool(clsTool.COMname, null);
+                    await clsMgr.SetRTCtoTool(clsTool.COMname, null);
+                    await clsMgr.SetSerialNOtoTool(clsTool.COMname, "NH1WP00000002", null);
+                    await clsMgr.SetMaintenanceAlarmToTool(clsTool.COMname, 250, null);
+                    iAlarm = (await clsMgr.GetMaintenanceAlarmFromTool(clsTool.COMname)).iMainteIntervalAlarm;
+                });
+
+                Assert.InRange((stRTC.dtRTC - DateTime.Now).TotalSeconds, 20, 31);
+                Assert.Equal(1, stRTC.iRTCbattery);
+                Assert.Equal("0", clsTools.ReadValue("COM5", "tool.txt", "ClockOffset"));
+                Assert.Equal("NH1WP00000002", clsTools.ReadValue("COM5", "tool.txt", "Serial"));
+                Assert.Equal(250, iAlarm);
+            }
+        }
+
+        // ジョブ35: ファームウェア更新（フレームに分けて送り、ツールは受け取ったイメージを持つ）
+        [Fact]
+        public void FirmwareFileIsTransferredToTheTool()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                byte[] bFirm = new byte[5000];
+                new Random(1).NextBytes(bFirm);
+                byte[] bHead = { 0x00, 0x02, 0x00, 0x08, 0x00, 0x00, 0x13, 0x88 };
+                Array.Copy(bHead, bFirm, 8);
+                string strFile = Path.Combine(clsTools.Root, "fw.sfw");
+                File.WriteAllBytes(strFile, bFirm);
+                bool bResult = false;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                    bResult = (await clsMgr.SendFirmwareProc(clsTool.COMname, clsTool.SerialNumber, strFile)).bResult);
+
+                Assert.True(bResult);
+                Assert.Equal(bFirm, File.ReadAllBytes(Path.Combine(clsTools.ToolPath(), "firmware.bin")));
+            }
+        }
+
+        // ジョブ36: 操作履歴を Log\シリアル\日時.csv に
+        [Fact]
+        public void EventLogIsSavedAsCsv()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                File.WriteAllLines(Path.Combine(clsTools.ToolPath(), "eventlog.txt"), new[] { "2024/05/01 08:00:00 0x1234", "2024/05/01 08:05:10 0x0042 0x0001" });
+                bool bResult = false;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                    bResult = (await clsMgr.GetEventLogDataFromTool(clsTool.COMname, clsTool.SerialNumber, 0)).bResult);
+
+                Assert.True(bResult);
+                string[] strLines = CsvLines(clsTools, CommonDefine.STR_LOG);
+                Assert.Equal(3, strLines.Length);
+                Assert.StartsWith("2,2024/05/01,08:05:10,0x0042,0x0001,", strLines[2]);
+            }
+        }
+
+        // ジョブ37: 統計を Statistics\シリアル\日時.csv に
+        [Fact]
+        public void StatisticsAreSavedAsCsv()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                File.WriteAllLines(Path.Combine(clsTools.ToolPath(), "statistics.txt"), new[] { "2024/05/01 08:00:00 1 2 3 4 5 6 7 8 9 10 11" });
+                bool bResult = false;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                    bResult = (await clsMgr.GetStatisticsDataFromTool(clsTool.COMname, clsTool.SerialNumber, 0)).bResult);
+
+                Assert.True(bResult);
+                Assert.Contains("1,2,3,4,5,6,7,8,9,10,11", CsvLines(clsTools, CommonDefine.STR_STATISTICS)[1]);
+            }
+        }
+
+        // ジョブ38: 無線状態を WirelessStatus\シリアル\日時.csv に
+        [Fact]
+        public void WirelessStatusIsSavedAsCsv()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                File.WriteAllLines(Path.Combine(clsTools.ToolPath(), "wireless.txt"),
+                    new[] { "2024/05/01 08:00:00 11 -60 500 3 40 12 " + string.Join(" ", Enumerable.Range(1, 21)) });
+                bool bResult = false;
+                WorkWireless.WorkWirelessInfo clsWireless = new WorkWireless.WorkWirelessInfo();
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                {
+                    bResult = (await clsMgr.GetWirelessStatusDataFromTool(clsTool.COMname, clsTool.SerialNumber)).bResult;
+                    clsWireless = clsMgr.rtnWList;
+                });
+
+                Assert.True(bResult);
+                Assert.Equal("-60", clsWireless.RSSI);
+                Assert.Equal("21", clsWireless.Rate21);
+                Assert.Equal(2, CsvLines(clsTools, CommonDefine.STR_WIRELESS).Length);
+            }
+        }
+
+        // ジョブ39: デバッグログ（指定アドレスから指定バイト数）を DebugLog\シリアル\日時.bin に
+        [Fact]
+        public void DebugLogIsSavedAsBin()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                File.WriteAllText(Path.Combine(clsTools.ToolPath(), "debuglog.txt"), string.Join(" ", Enumerable.Range(0, 64).Select(i => i.ToString("X2"))));
+                bool bResult = false;
+
+                PairAndRun(clsTools, async (clsMgr, clsTool) =>
+                    bResult = (await clsMgr.GetDebugLogDataFromTool(clsTool.COMname, clsTool.SerialNumber, "0x10", 16)).bResult);
+
+                Assert.True(bResult);
+                string strBin = Directory.GetFiles(Path.Combine(clsTools.DataFolder, CommonDefine.STR_DEBUGLOG, SERIAL)).Single();
+                Assert.Equal(Enumerable.Range(16, 16).Select(i => (byte)i), File.ReadAllBytes(strBin));
+            }
+        }
+    }
+}
