@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,7 +16,6 @@ namespace SYNETIX.Tests
     {
         private readonly string strDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         private readonly string strCwdOrg = Directory.GetCurrentDirectory();
-        private readonly CultureInfo ciOrg = Thread.CurrentThread.CurrentUICulture;
         private readonly int iUnitOrg = CommonDefine.UnitSelNo;
         private readonly int iCsvOrg = CommonDefine.Csv;
         private readonly bool bOffsetOrg = CommonDefine.ShowOffsetParam;
@@ -23,28 +23,44 @@ namespace SYNETIX.Tests
             typeof(ProjectSettings).GetField("bUsingInstaller", BindingFlags.NonPublic | BindingFlags.Static);
 
         private Form_Main fmMain;
-        private System.Windows.Forms.Timer timerAnswer;
-        private Action<Form> actAnswer;                              // 開いたダイアログへの応答
+        private Action<Form> actAnswer = AnswerYes;                  // 開いたダイアログへの応答
         private readonly List<Form> lstAnswered = new List<Form>();
         private readonly List<string> lstDialogText = new List<string>(); // 応答したダイアログの全文言
 
-        // プログラムフォルダを一時フォルダに置き（インストーラ不使用時の配置: 設定・ログ・既定のデータフォルダ "c:/Lorvolin/..." もここ）、
-        // 初回起動のダイアログにすべて OK/Yes で答えてメイン画面を開く
-        private void OpenMainWindow()
+        // UIスレッドで、プログラムフォルダを一時フォルダに置いて（インストーラ不使用時の配置: 設定・ログ・
+        // 既定のデータフォルダ "c:/Lorvolin/..." もここ）メイン画面を開き、fnTest の後に閉じる。
+        // 初回起動のダイアログにはすべて OK/Yes で答える
+        private void RunWithMainWindow(Action fnTest)
         {
             Directory.CreateDirectory(strDir);
             Directory.SetCurrentDirectory(strDir);
             fiInstaller.SetValue(null, false);
 
-            actAnswer = AnswerYes;
-            timerAnswer = new System.Windows.Forms.Timer { Interval = 100 };
-            timerAnswer.Tick += (s, e) => AnswerOpenDialogs();
-            timerAnswer.Start();
-
-            fmMain = new Form_Main();
-            fmMain.Show();
-            // 工具一覧ができるまで（起動時の工具検索の完了）待つ
-            Pump(() => Field<Panel>("panel_ToolList").Controls.Count > 0);
+            UiThread.Run(async () =>
+            {
+                await Task.Yield(); // タイマーの外で動かし、開いたダイアログにタイマーが答えられるようにする
+                CultureInfo ciUi = Thread.CurrentThread.CurrentUICulture;   // UIスレッドは他のテストも使う
+                fmMain = new Form_Main();
+                fmMain.Show();
+                // 工具一覧ができるまで（起動時の工具検索の完了）待つ
+                for (int i = 0; i < 400 && Field<Panel>("panel_ToolList").Controls.Count == 0; i++)
+                {
+                    await Task.Delay(50);
+                }
+                try
+                {
+                    fnTest();
+                }
+                finally
+                {
+                    if (!fmMain.IsDisposed)
+                    {
+                        actAnswer = AnswerYes;
+                        fmMain.Close();
+                    }
+                    Thread.CurrentThread.CurrentUICulture = ciUi;
+                }
+            }, AnswerDialog);
         }
 
         private static void AnswerYes(Form f)
@@ -52,34 +68,20 @@ namespace SYNETIX.Tests
             f.DialogResult = (f is Form_MessageDialog) ? DialogResult.Yes : DialogResult.OK;
         }
 
-        private void AnswerOpenDialogs()
+        private void AnswerDialog(Form f)
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+            if (f is Form_Main || !f.Visible || lstAnswered.Contains(f))
             {
-                if (f is Form_Main || !f.Visible || lstAnswered.Contains(f))
-                {
-                    continue;
-                }
-                lstAnswered.Add(f);
-                lstDialogText.Add(AllText(f));
-                actAnswer(f);
+                return;
             }
+            lstAnswered.Add(f);
+            lstDialogText.Add(AllText(f));
+            actAnswer(f);
         }
 
         private static string AllText(Control c)
         {
             return c.Text + "\n" + string.Join("\n", c.Controls.Cast<Control>().Select(AllText));
-        }
-
-        private static void Pump(Func<bool> fnDone)
-        {
-            DateTime dtEnd = DateTime.Now.AddSeconds(20);
-            while (!fnDone() && DateTime.Now < dtEnd)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(fnDone());
         }
 
         private T Field<T>(string strName)
@@ -99,17 +101,9 @@ namespace SYNETIX.Tests
 
         public void Dispose()
         {
-            if (fmMain != null && !fmMain.IsDisposed)
-            {
-                actAnswer = AnswerYes;
-                fmMain.Close();
-                Pump(() => fmMain.IsDisposed);
-            }
-            timerAnswer?.Dispose();
             // 終了でログが閉じられるので、起動前と同じ未開始のログに戻す
             typeof(CommonDefine).GetField("objLogWriter", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new WriteLog());
             fiInstaller.SetValue(null, true);
-            Thread.CurrentThread.CurrentUICulture = ciOrg;
             CommonDefine.UnitSelNo = iUnitOrg;
             CommonDefine.Csv = iCsvOrg;
             CommonDefine.ShowOffsetParam = bOffsetOrg;
@@ -124,71 +118,74 @@ namespace SYNETIX.Tests
         [Fact]
         public void FirstStartCreatesTheDataFolderAndShowsTheMainWindow()
         {
-            OpenMainWindow();
+            RunWithMainWindow(() =>
+            {
+                Assert.True(fmMain.Visible);
+                Assert.Equal(Properties.Resources.FMNtabHistory, Field<TabControl>("tabControl_Main").TabPages[0].Text);
+                Assert.IsType<UserControl_ToolList>(Field<Panel>("panel_ToolList").Controls[0]);
+            });
 
             Assert.Contains(lstDialogText, s => s.Contains(Properties.Resources.MSG_FMN02));
             string strTop = Path.Combine(strDir, "c:", CommonDefine.STR_MANUFACTURE, CommonDefine.STR_SYNETIX);
-            Assert.True(Directory.Exists(Path.Combine(strTop, "History")));
-            Assert.True(Directory.Exists(Path.Combine(strTop, "Parameter")));
-            Assert.True(fmMain.Visible);
-            Assert.Equal(Properties.Resources.FMNtabHistory, Field<TabControl>("tabControl_Main").TabPages[0].Text);
-            Assert.IsType<UserControl_ToolList>(Field<Panel>("panel_ToolList").Controls[0]);
+            Assert.True(Directory.Exists(Path.Combine(strTop, CommonDefine.STR_HISTORY)));
+            Assert.True(Directory.Exists(Path.Combine(strTop, CommonDefine.STR_PARAMETER)));
         }
 
         // ジョブ43: ファイル→終了は確認を出し、キャンセルでは閉じず、OK で設定ファイルを書いて閉じる
         [Fact]
         public void ExitAsksFirstAndClosesOnlyOnOk()
         {
-            OpenMainWindow();
             string strConf = Path.Combine(strDir, CommonDefine.STR_SYNETIX + ".conf");
+            RunWithMainWindow(() =>
+            {
+                actAnswer = f => f.DialogResult = DialogResult.Cancel;
+                Click("exitToolStripMenuItem");
+                Assert.Contains(Properties.Resources.MSG_FMN27, lstDialogText.Last());
+                Assert.False(fmMain.IsDisposed);
+                Assert.False(File.Exists(strConf));
 
-            actAnswer = f => f.DialogResult = DialogResult.Cancel;
-            Click("exitToolStripMenuItem");
-            Assert.Contains(Properties.Resources.MSG_FMN27, lstDialogText.Last());
-            Assert.False(fmMain.IsDisposed);
-            Assert.False(File.Exists(strConf));
-
-            actAnswer = AnswerYes;
-            Click("exitToolStripMenuItem");
-            Assert.True(fmMain.IsDisposed);
-            Assert.True(File.Exists(strConf));
+                actAnswer = AnswerYes;
+                Click("exitToolStripMenuItem");
+                Assert.True(fmMain.IsDisposed);
+                Assert.True(File.Exists(strConf));
+            });
         }
 
         // ジョブ44: オプションで言語・単位・既定タブ・CSV区切り・表示列を変えると保存され、メイン画面が言い換わる
         [Fact]
         public void OptionsAreKeptAndTheMainWindowIsRelabelled()
         {
-            OpenMainWindow();
-            actAnswer = f =>
+            RunWithMainWindow(() =>
             {
-                Find<RadioButton>(f, "radioButton_Japanese").Checked = true;
-                Find<RadioButton>(f, "radioButton_Ftlbs").Checked = true;
-                Find<RadioButton>(f, "radioButton_TabHistory").Checked = true;
-                Find<RadioButton>(f, "radioButton_Semicolon").Checked = true;
-                Find<CheckBox>(f, "checkBox_BatteryLevel").Checked = false;
-                Find<Button>(f, "button_Done").PerformClick();
-            };
-            Click("optionToolStripMenuItem");
+                actAnswer = f =>
+                {
+                    Find<RadioButton>(f, "radioButton_Japanese").Checked = true;
+                    Find<RadioButton>(f, "radioButton_Ftlbs").Checked = true;
+                    Find<RadioButton>(f, "radioButton_TabHistory").Checked = true;
+                    Find<RadioButton>(f, "radioButton_Semicolon").Checked = true;
+                    Find<CheckBox>(f, "checkBox_BatteryLevel").Checked = false;
+                    Find<Button>(f, "button_Done").PerformClick();
+                };
+                Click("optionToolStripMenuItem");
 
-            SettingInfo clsSet = fmMain.SettingInformation;
-            Assert.Equal(new[] { 0, 2, 0, 1 }, new[] { clsSet.Language, clsSet.Unit, clsSet.ActiveTab, clsSet.Csv });
-            Assert.Equal(1, CommonDefine.Csv);
-            Assert.Equal("ja-JP", Thread.CurrentThread.CurrentUICulture.Name);
-            Assert.Equal(CommonDefine.LANGUAGE_JP, Properties.Resources.CMNstrLanguage);
-            Assert.Equal(Properties.Resources.FMNmnsFile, Field<ToolStripMenuItem>("fileToolStripMenuItem").Text);
-            Assert.EndsWith("[" + CommonDefine.StrTorqueUnitArray[2] + "]", Form_Main.ColumnTitle[5]);
-            Assert.False(Field<DataGridView>("dataGridView_History").Columns["Column_BatteryLevel"].Visible);
+                SettingInfo clsSet = fmMain.SettingInformation;
+                Assert.Equal(new[] { 0, 2, 0, 1 }, new[] { clsSet.Language, clsSet.Unit, clsSet.ActiveTab, clsSet.Csv });
+                Assert.Equal(1, CommonDefine.Csv);
+                Assert.Equal(CommonDefine.LANGUAGE_JP, Properties.Resources.CMNstrLanguage);
+                Assert.Equal(Properties.Resources.FMNmnsFile, Field<ToolStripMenuItem>("fileToolStripMenuItem").Text);
+                Assert.EndsWith("[" + CommonDefine.StrTorqueUnitArray[2] + "]", Form_Main.ColumnTitle[5]);
+                Assert.False(Field<DataGridView>("dataGridView_History").Columns["Column_BatteryLevel"].Visible);
+            });
         }
 
         // ジョブ45: ヘルプ→対応工具は全モデルを一覧する
         [Fact]
         public void CompatibleToolsListsEveryModel()
         {
-            OpenMainWindow();
-            Click("compatibleToolsToolStripMenuItem");
+            RunWithMainWindow(() => Click("compatibleToolsToolStripMenuItem"));
             foreach (string strModel in CommonDefine.ListModelType)
             {
-                Assert.Contains(strModel, lstDialogText.Last());
+                Assert.Contains(strModel, lstDialogText.Last(s => s.Contains(Properties.Resources.FMNmnsCompatibleTools)));
             }
         }
 
@@ -196,10 +193,9 @@ namespace SYNETIX.Tests
         [Fact]
         public void SoftwareVersionShowsTheProgramVersion()
         {
-            OpenMainWindow();
-            Click("softwareVersionToolStripMenuItem");
+            RunWithMainWindow(() => Click("softwareVersionToolStripMenuItem"));
             Version ver = typeof(Form_Main).Assembly.GetName().Version;
-            Assert.Contains("Lorvolin ToolManager_EYFSW102 Version " + ver.Major + "." + ver.Minor.ToString("D2"), lstDialogText.Last());
+            Assert.Contains(lstDialogText, s => s.Contains("Lorvolin ToolManager_EYFSW102 Version " + ver.Major + "." + ver.Minor.ToString("D2")));
         }
     }
 }

@@ -10,13 +10,18 @@ namespace SYNETIX.Tests
     /// <summary>
     /// テスト用: 非同期の処理を、メッセージループのあるUIスレッドで最後まで走らせる。
     /// 走っている間 50ms ごとに、開いているフォームそれぞれを fnAnswer に渡す（モーダルの画面に答えるため）。
+    /// Mono の WinForms は、一度メッセージループを終えたスレッドの後では、別のスレッドのループでタイマーが動かない。
+    /// そのため、すべてのテストが同じ1本のUIスレッド（ずっとループを回す）を使う。
     /// </summary>
     public static class UiThread
     {
+        private static Control ctlUi;   // UIスレッドで作った、処理を渡す宛先
+
         public static void Run(Func<Task> fnJob, Action<Form> fnAnswer, int iTimeoutMs = 60000)
         {
             Exception exJob = null;
-            Thread th = new Thread(() =>
+            ManualResetEvent evDone = new ManualResetEvent(false);
+            UiControl().BeginInvoke((MethodInvoker)delegate
             {
                 Task tJob = null;
                 bool bStarted = false;
@@ -37,20 +42,17 @@ namespace SYNETIX.Tests
                     if (tJob != null && tJob.IsCompleted)
                     {
                         tm.Stop();
-                        Application.ExitThread();
+                        tm.Dispose();
+                        if (tJob.IsFaulted)
+                        {
+                            exJob = tJob.Exception.InnerException;
+                        }
+                        evDone.Set();
                     }
                 };
                 tm.Start();
-                Application.Run();
-                tm.Dispose();
-                if (tJob.IsFaulted)
-                {
-                    exJob = tJob.Exception.InnerException;
-                }
             });
-            th.SetApartmentState(ApartmentState.STA);
-            th.Start();
-            if (!th.Join(iTimeoutMs))
+            if (!evDone.WaitOne(iTimeoutMs))
             {
                 throw new TimeoutException("UI job did not finish");
             }
@@ -58,6 +60,26 @@ namespace SYNETIX.Tests
             {
                 ExceptionDispatchInfo.Capture(exJob).Throw();
             }
+        }
+
+        private static Control UiControl()
+        {
+            if (ctlUi == null)
+            {
+                ManualResetEvent evReady = new ManualResetEvent(false);
+                Thread th = new Thread(() =>
+                {
+                    ctlUi = new Control();
+                    ctlUi.CreateControl();
+                    evReady.Set();
+                    Application.Run();
+                });
+                th.IsBackground = true;
+                th.SetApartmentState(ApartmentState.STA);
+                th.Start();
+                evReady.WaitOne();
+            }
+            return ctlUi;
         }
 
         /// <summary>
