@@ -573,7 +573,7 @@ public partial class Form_Main : Form
 
 
 
-		if (e.AddRemove >= (int)ScrewDriverManagement.State_USB.REBUILD_fromMAIN)
+		if (e.AddRemove >= (int)ScrewDriverManagement.State_USB.ADD_REMOVE_fromMAIN)
 		{
 			lstToolInfo = e.Tinfo;
 		}
