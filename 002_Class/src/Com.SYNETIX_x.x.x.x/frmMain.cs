@@ -183,7 +183,7 @@ public partial class Form_Main : Form
 					// tool (driver type)確認
 					uctrParameter.LoadInitParameter(iType);
 
-					ParameterInfo prminfo = new ParameterInfo();
+					ParameterInfo prminfo = uctrParameter.ParamInitInfo.Clone();
 					uctrParameter.Initialize(prminfo);
 
 					prminfo.ToolMode = (int)ScrewDriverComm.ScrewMode.MODE_ASTEPS;
