@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Threading.Tasks;
@@ -16,6 +17,9 @@ namespace SYNETIX.Tests
     public static class UiThread
     {
         private static Control ctlUi;   // UIスレッドで作った、処理を渡す宛先
+        // Mono の WindowsFormsSynchronizationContext は、この隠しコントロール（最初にUIを作ったスレッド）へ Post する
+        private static readonly FieldInfo fiInvokeControl =
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
 
         public static void Run(Func<Task> fnJob, Action<Form> fnAnswer, int iTimeoutMs = 60000)
         {
@@ -31,6 +35,8 @@ namespace SYNETIX.Tests
                 {
                     if (!bStarted)
                     {
+                        // 処理の await の続きがこのUIスレッドに戻るように
+                        fiInvokeControl?.SetValue(null, ctlUi);
                         // 処理の中で画面が開いても、このタイマーはその画面のループで動き続ける
                         bStarted = true;
                         tJob = fnJob();
