@@ -67,11 +67,11 @@ namespace SYNETIX.Tests
             Assert.Equal(195, axX.Maximum);
             double dX = axX.ValueToPixelPosition(100), dY = axY.ValueToPixelPosition(300);
             Mouse(ch, "OnMouseDown", MouseButtons.Left, dX, dY);
-            for (int i = 1; i <= 150; i++)
+            for (int i = 1; i <= 300; i++)
             {
-                Mouse(ch, "OnMouseMove", MouseButtons.Left, dX - i * 5, dY);
+                Mouse(ch, "OnMouseMove", MouseButtons.Left, dX - i * 3, dY);
             }
-            Mouse(ch, "OnMouseUp", MouseButtons.Left, dX - 750, dY);
+            Mouse(ch, "OnMouseUp", MouseButtons.Left, dX - 900, dY);
             Assert.InRange(axX.Maximum, 390 - 1, 390 + 1);
             Assert.Equal(195, axX.Maximum - axX.Minimum, 6);
 
@@ -82,12 +82,14 @@ namespace SYNETIX.Tests
 
             // Export → 保存ダイアログ → 完了メッセージ
             string strCsv = Path.Combine(strDir, "work1.csv");
-            Script sc = new Script(
+            using (Script sc = new Script(
                 () => AnswerSaveDialog(strCsv),
-                () => CloseDialog<Form_MessageDialog>());
-            Call(fm, "button_Export_Click", null, EventArgs.Empty);
-            PumpUntil(() => sc.Finished);
-            sc.Check();
+                () => CloseDialog<Form_MessageDialog>()))
+            {
+                Call(fm, "button_Export_Click", null, EventArgs.Empty);
+                PumpUntil(() => sc.Finished);
+                sc.Check();
+            }
             Assert.True(File.ReadAllLines(strCsv).Length > WAVE_COUNT);
             fm.Close();
         }
@@ -109,7 +111,7 @@ namespace SYNETIX.Tests
             Chart chW = Get<Chart>(fm, "chart_WorkWaveform");
             Chart chE = Get<Chart>(fm, "chart_WorkEnlarge");
             double dThreshold = 0;
-            Script sc = new Script(
+            using (Script sc = new Script(
                 () => !Get<bool>(fm, "bInitial"),
                 () =>
                 {   // 拡大グラフで上り区間をクリック → 閾値 = トルク差 / 角度差
@@ -123,7 +125,7 @@ namespace SYNETIX.Tests
                     Mouse(chE, "OnMouseClick", MouseButtons.Left, dPx, dPy);
                     dThreshold = (w1.dTorque[0] - w0.dTorque[0]) / (w1.uiAngle - w0.uiAngle);
                     Assert.Equal(dThreshold.ToString("F2"), Get<Label>(fm, "label_Threshold").Text);
-                    Assert.Equal(1, chE.Annotations.Count);
+                    Assert.Single(chE.Annotations);
                     return true;
                 },
                 () =>
@@ -150,9 +152,12 @@ namespace SYNETIX.Tests
                     Assert.InRange(fm.JudgmentStartAngle, 298, 302);
                     Get<Button>(fm, "button_Yes").PerformClick();
                     return true;
-                });
-            Assert.Equal(DialogResult.OK, fm.ShowDialog());
-            sc.Check();
+                }))
+            {
+                DialogResult dr = fm.ShowDialog();
+                sc.Check();
+                Assert.Equal(DialogResult.OK, dr);
+            }
 
             // Form_Main と同じく Yes の値を編集中パラメータへ書く
             UserControl_Parameter ucp = new UserControl_Parameter(strDir);
@@ -171,11 +176,13 @@ namespace SYNETIX.Tests
             List<WorkSummary> lstWS = new List<WorkSummary>();
             CommonDefine.MakeWorkList(strDir, ref lstWS);
             ToolInformation clsTool = Tool(true);
+            // 起動時に Form_Main が作るパラメータ編集画面が、簡易設定で見せる項目 (CommonDefine.ListPanelDisp) を決める
+            new UserControl_Parameter(strDir).Dispose();
 
             // Form_Main の「Setting」と同じ引数 (bSview = true)
             Form_HistoryDetails fm = new Form_HistoryDetails(clsTool, ReadWork(lstWS, 0), lstWS, false, false, false, true, null);
             Form_Settings fmSet = null;
-            Script sc = new Script(
+            using (Script sc = new Script(
                 () => (fmSet = Application.OpenForms.OfType<Form_Settings>().FirstOrDefault()) != null && fmSet.Visible,
                 () =>
                 {
@@ -188,15 +195,17 @@ namespace SYNETIX.Tests
                 },
                 () =>
                 {
-                    if (Application.OpenForms.OfType<Form_Settings>().Any())
+                    if (Application.OpenForms.OfType<Form_Settings>().Any() || !fm.Enabled)
                     {
                         return false;
                     }
                     fm.Close();
                     return true;
-                });
-            fm.ShowDialog();
-            sc.Check();
+                }))
+            {
+                fm.ShowDialog();
+                sc.Check();
+            }
             fm.Dispose();
         }
 
@@ -212,7 +221,7 @@ namespace SYNETIX.Tests
             fmOfs.RenewalWork();
             UserControl_WorkTag tag = All(fmOfs).OfType<UserControl_WorkTag>().First(t => Get<int>(t, "iListNumber") > 0);
 
-            Script sc = new Script(
+            using (Script sc = new Script(
                 () => Application.OpenForms.OfType<Form_HistoryDetails>().Any(f => f.Visible),
                 () =>
                 {
@@ -223,9 +232,11 @@ namespace SYNETIX.Tests
                     Assert.False(Get<Button>(fm, "button_Settings").Visible);
                     fm.Close();
                     return true;
-                });
-            Call(tag, "WorkTag_MouseDoubleClick", tag, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
-            sc.Check();
+                }))
+            {
+                Call(tag, "WorkTag_MouseDoubleClick", tag, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                sc.Check();
+            }
             fmOfs.Dispose();
         }
 
@@ -376,7 +387,7 @@ namespace SYNETIX.Tests
         /// モーダル画面をタイマーで順に操作する。各手順は済んだら true を返す。
         /// 失敗・時間切れのときは開いている画面を閉じて、あとで Check が例外を投げる
         /// </summary>
-        private sealed class Script
+        private sealed class Script : IDisposable
         {
             private readonly Func<bool>[] aStep;
             private readonly System.Windows.Forms.Timer tm = new System.Windows.Forms.Timer { Interval = 100 };
@@ -425,6 +436,11 @@ namespace SYNETIX.Tests
                 }
             }
 
+            public void Dispose()
+            {
+                tm.Dispose();
+            }
+
             public void Check()
             {
                 tm.Stop();
@@ -432,7 +448,7 @@ namespace SYNETIX.Tests
                 {
                     throw new Exception("step " + iStep + " failed", exError);
                 }
-                Assert.True(Finished);
+                Assert.True(Finished, "step " + iStep + " not done");
             }
         }
 
