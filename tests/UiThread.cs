@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -9,83 +8,58 @@ using System.Windows.Forms;
 namespace SYNETIX.Tests
 {
     /// <summary>
-    /// テスト用: 非同期の処理を、メッセージループのあるUIスレッドで最後まで走らせる。
-    /// 走っている間 50ms ごとに、開いているフォームそれぞれを fnAnswer に渡す（モーダルの画面に答えるため）。
-    /// Mono の WinForms は、一度メッセージループを終えたスレッドの後では、別のスレッドのループでタイマーが動かない。
-    /// そのため、すべてのテストが同じ1本のUIスレッド（ずっとループを回す）を使う。
+    /// テスト用: 非同期の処理を、このスレッドでメッセージを回しながら最後まで走らせる
+    /// （処理の await の続きはこのスレッドに戻る）。走っている間 50ms ごとに、開いているフォームそれぞれを
+    /// fnAnswer に渡す（モーダルの画面に答えるため。タイマーはその画面のループの中でも動く）。
     /// </summary>
     public static class UiThread
     {
-        private static Control ctlUi;   // UIスレッドで作った、処理を渡す宛先
         // Mono の WindowsFormsSynchronizationContext は、この隠しコントロール（最初にUIを作ったスレッド）へ Post する
         private static readonly FieldInfo fiInvokeControl =
             typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
 
         public static void Run(Func<Task> fnJob, Action<Form> fnAnswer, int iTimeoutMs = 60000)
         {
-            Exception exJob = null;
-            ManualResetEvent evDone = new ManualResetEvent(false);
-            UiControl().BeginInvoke((MethodInvoker)delegate
+            SynchronizationContext ctxOrg = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            System.Windows.Forms.Timer tm = new System.Windows.Forms.Timer();
+            Control ctlInvokeOrg = (Control)fiInvokeControl?.GetValue(null);
+            Control ctlInvoke = new Control();
+            try
             {
-                Task tJob = null;
-                bool bStarted = false;
-                System.Windows.Forms.Timer tm = new System.Windows.Forms.Timer();
+                // 処理の await の続きがこのスレッドに戻るように
+                ctlInvoke.CreateControl();
+                fiInvokeControl?.SetValue(null, ctlInvoke);
                 tm.Interval = 50;
                 tm.Tick += (s, e) =>
                 {
-                    if (!bStarted)
-                    {
-                        // 処理の await の続きがこのUIスレッドに戻るように
-                        fiInvokeControl?.SetValue(null, ctlUi);
-                        // 処理の中で画面が開いても、このタイマーはその画面のループで動き続ける
-                        bStarted = true;
-                        tJob = fnJob();
-                    }
                     foreach (Form fm in Application.OpenForms.Cast<Form>().ToArray())
                     {
                         fnAnswer?.Invoke(fm);
                     }
-                    if (tJob != null && tJob.IsCompleted)
-                    {
-                        tm.Stop();
-                        tm.Dispose();
-                        if (tJob.IsFaulted)
-                        {
-                            exJob = tJob.Exception.InnerException;
-                        }
-                        evDone.Set();
-                    }
                 };
                 tm.Start();
-            });
-            if (!evDone.WaitOne(iTimeoutMs))
-            {
-                throw new TimeoutException("UI job did not finish");
-            }
-            if (exJob != null)
-            {
-                ExceptionDispatchInfo.Capture(exJob).Throw();
-            }
-        }
 
-        private static Control UiControl()
-        {
-            if (ctlUi == null)
-            {
-                ManualResetEvent evReady = new ManualResetEvent(false);
-                Thread th = new Thread(() =>
+                Task tJob = fnJob();
+                DateTime dtEnd = DateTime.Now.AddMilliseconds(iTimeoutMs);
+                while (!tJob.IsCompleted)
                 {
-                    ctlUi = new Control();
-                    ctlUi.CreateControl();
-                    evReady.Set();
-                    Application.Run();
-                });
-                th.IsBackground = true;
-                th.SetApartmentState(ApartmentState.STA);
-                th.Start();
-                evReady.WaitOne();
+                    if (DateTime.Now > dtEnd)
+                    {
+                        throw new TimeoutException("UI job did not finish");
+                    }
+                    Application.DoEvents();
+                    Thread.Sleep(5);
+                }
+                tJob.GetAwaiter().GetResult();
             }
-            return ctlUi;
+            finally
+            {
+                tm.Dispose();
+                fiInvokeControl?.SetValue(null, ctlInvokeOrg);
+                ctlInvoke.Dispose();
+                SynchronizationContext.SetSynchronizationContext(ctxOrg);
+            }
         }
 
         /// <summary>
