@@ -56,20 +56,21 @@ namespace SYNETIX
         private async void button_GetDebugLog_Click(object sender, EventArgs e)
         {
             ControlOnOff(false);
-            // 未入力の場合
-            foreach (TextBox tb in new TextBox[] { textBox_Address, textBox_Count })
+            // 開始アドレス未入力の場合
+            if (textBox_Address.Text == "")
             {
-                if (tb.Text == "")
-                {
-                    MessageBox.Show(Resources.MSG_CCD03, Resources.CMNstrMsgCaptionErr,
-                        MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    tb.BackColor = CommonDefine.TbAttentionColor;
-                    tb.Focus();
-                    ControlOnOff(true);
-                    return;
-                }
-                tb.BackColor = CommonDefine.TbNormalColor;
+                ShowInputError(Resources.CMNstrMsgDebugLog_7, textBox_Address);
+                return;
             }
+            textBox_Address.BackColor = CommonDefine.TbNormalColor;
+
+            // 取得数未入力の場合
+            if (textBox_Count.Text == "")
+            {
+                ShowInputError(Resources.CMNstrMsgDebugLog_8, textBox_Count);
+                return;
+            }
+            textBox_Count.BackColor = CommonDefine.TbNormalColor;
             UInt32 uiCount = Convert.ToUInt32(textBox_Count.Text);
 
             var backResult = await sdToolManager.GetDebugLogDataFromTool(conToolInfo.COMname, conToolInfo.SerialNumber, textBox_Address.Text, uiCount);
@@ -83,6 +84,18 @@ namespace SYNETIX
             ControlOnOff(true);
         }
         #endregion ボタンイベント
+
+        /// <summary>
+        /// 入力エラーの表示
+        /// </summary>
+        private void ShowInputError(string strMsg, TextBox tb)
+        {
+            MessageBox.Show(strMsg, Resources.CMNstrMsgCaptionErr,
+                MessageBoxButtons.OK, MessageBoxIcon.Error);
+            tb.BackColor = CommonDefine.TbAttentionColor;
+            ControlOnOff(true);
+            tb.Focus();
+        }
 
         #region テキストボックス変更イベント
         /// <summary>

@@ -61,8 +61,8 @@ namespace SYNETIX
                 MessageBox.Show(Resources.MSG_CCD03, Resources.CMNstrMsgCaptionErr,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                 textBox_Count.BackColor = CommonDefine.TbAttentionColor;
-                textBox_Count.Focus();
                 ControlOnOff(true);
+                textBox_Count.Focus();
                 return;
             }
             textBox_Count.BackColor = CommonDefine.TbNormalColor;
