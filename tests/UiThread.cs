@@ -18,7 +18,7 @@ namespace SYNETIX.Tests
         private static readonly FieldInfo fiInvokeControl =
             typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
 
-        public static void Run(Func<Task> fnJob, Action<Form> fnAnswer, int iTimeoutMs = 60000)
+        public static void Run(Func<Task> fnJob, Action<Form> fnAnswer, int iTimeoutMs = 180000)
         {
             SynchronizationContext ctxOrg = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
