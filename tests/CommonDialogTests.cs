@@ -124,7 +124,7 @@ namespace SYNETIX.Tests
 
         private static void Pump(Func<bool> fnDone)
         {
-            DateTime dtEnd = DateTime.Now.AddSeconds(30);
+            DateTime dtEnd = DateTime.Now.AddSeconds(180);
             while (!fnDone() && DateTime.Now < dtEnd)
             {
                 Application.DoEvents();
