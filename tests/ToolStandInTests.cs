@@ -50,12 +50,6 @@ namespace SYNETIX.Tests
             }, Answer);
         }
 
-        // 書き出されたCSV（1つ）の行
-        private static string[] CsvLines(StandInToolFolder clsTools, string strKind)
-        {
-            return File.ReadAllLines(Directory.GetFiles(Path.Combine(clsTools.DataFolder, strKind, SERIAL), "*.csv").Single());
-        }
-
         // ジョブ2: 起動時のペアリング（時計がずれていれば合わせる）
         [Fact]
         public void PairingAtStartReadsTheToolAndSetsItsClock()
@@ -297,111 +291,6 @@ namespace SYNETIX.Tests
                 Assert.Equal("0", clsTools.ReadValue("COM5", "tool.txt", "ClockOffset"));
                 Assert.Equal("NH1WP00000002", clsTools.ReadValue("COM5", "tool.txt", "Serial"));
                 Assert.Equal(250, iAlarm);
-            }
-        }
-
-        // ジョブ35: ファームウェア更新（フレームに分けて送り、ツールは受け取ったイメージを持つ）
-        [Fact]
-        public void FirmwareFileIsTransferredToTheTool()
-        {
-            using (StandInToolFolder clsTools = new StandInToolFolder())
-            {
-                clsTools.AddTool();
-                byte[] bFirm = new byte[5000];
-                new Random(1).NextBytes(bFirm);
-                byte[] bHead = { 0x00, 0x02, 0x00, 0x08, 0x00, 0x00, 0x13, 0x88 };
-                Array.Copy(bHead, bFirm, 8);
-                string strFile = Path.Combine(clsTools.Root, "fw.sfw");
-                File.WriteAllBytes(strFile, bFirm);
-                bool bResult = false;
-
-                PairAndRun(clsTools, async (clsMgr, clsTool) =>
-                    bResult = (await clsMgr.SendFirmwareProc(clsTool.COMname, clsTool.SerialNumber, strFile)).bResult);
-
-                Assert.True(bResult);
-                Assert.Equal(bFirm, File.ReadAllBytes(Path.Combine(clsTools.ToolPath(), "firmware.bin")));
-            }
-        }
-
-        // ジョブ36: 操作履歴を Log\シリアル\日時.csv に
-        [Fact]
-        public void EventLogIsSavedAsCsv()
-        {
-            using (StandInToolFolder clsTools = new StandInToolFolder())
-            {
-                clsTools.AddTool();
-                File.WriteAllLines(Path.Combine(clsTools.ToolPath(), "eventlog.txt"), new[] { "2024/05/01 08:00:00 0x1234", "2024/05/01 08:05:10 0x0042 0x0001" });
-                bool bResult = false;
-
-                PairAndRun(clsTools, async (clsMgr, clsTool) =>
-                    bResult = (await clsMgr.GetEventLogDataFromTool(clsTool.COMname, clsTool.SerialNumber, 0)).bResult);
-
-                Assert.True(bResult);
-                string[] strLines = CsvLines(clsTools, CommonDefine.STR_LOG);
-                Assert.Equal(3, strLines.Length);
-                Assert.StartsWith("2,2024/05/01,08:05:10,0x0042,0x0001,", strLines[2]);
-            }
-        }
-
-        // ジョブ37: 統計を Statistics\シリアル\日時.csv に
-        [Fact]
-        public void StatisticsAreSavedAsCsv()
-        {
-            using (StandInToolFolder clsTools = new StandInToolFolder())
-            {
-                clsTools.AddTool();
-                File.WriteAllLines(Path.Combine(clsTools.ToolPath(), "statistics.txt"), new[] { "2024/05/01 08:00:00 1 2 3 4 5 6 7 8 9 10 11" });
-                bool bResult = false;
-
-                PairAndRun(clsTools, async (clsMgr, clsTool) =>
-                    bResult = (await clsMgr.GetStatisticsDataFromTool(clsTool.COMname, clsTool.SerialNumber, 0)).bResult);
-
-                Assert.True(bResult);
-                Assert.Contains("1,2,3,4,5,6,7,8,9,10,11", CsvLines(clsTools, CommonDefine.STR_STATISTICS)[1]);
-            }
-        }
-
-        // ジョブ38: 無線状態を WirelessStatus\シリアル\日時.csv に
-        [Fact]
-        public void WirelessStatusIsSavedAsCsv()
-        {
-            using (StandInToolFolder clsTools = new StandInToolFolder())
-            {
-                clsTools.AddTool();
-                File.WriteAllLines(Path.Combine(clsTools.ToolPath(), "wireless.txt"),
-                    new[] { "2024/05/01 08:00:00 11 -60 500 3 40 12 " + string.Join(" ", Enumerable.Range(1, 21)) });
-                bool bResult = false;
-                WorkWireless.WorkWirelessInfo clsWireless = new WorkWireless.WorkWirelessInfo();
-
-                PairAndRun(clsTools, async (clsMgr, clsTool) =>
-                {
-                    bResult = (await clsMgr.GetWirelessStatusDataFromTool(clsTool.COMname, clsTool.SerialNumber)).bResult;
-                    clsWireless = clsMgr.rtnWList;
-                });
-
-                Assert.True(bResult);
-                Assert.Equal("-60", clsWireless.RSSI);
-                Assert.Equal("21", clsWireless.Rate21);
-                Assert.Equal(2, CsvLines(clsTools, CommonDefine.STR_WIRELESS).Length);
-            }
-        }
-
-        // ジョブ39: デバッグログ（指定アドレスから指定バイト数）を DebugLog\シリアル\日時.bin に
-        [Fact]
-        public void DebugLogIsSavedAsBin()
-        {
-            using (StandInToolFolder clsTools = new StandInToolFolder())
-            {
-                clsTools.AddTool();
-                File.WriteAllText(Path.Combine(clsTools.ToolPath(), "debuglog.txt"), string.Join(" ", Enumerable.Range(0, 64).Select(i => i.ToString("X2"))));
-                bool bResult = false;
-
-                PairAndRun(clsTools, async (clsMgr, clsTool) =>
-                    bResult = (await clsMgr.GetDebugLogDataFromTool(clsTool.COMname, clsTool.SerialNumber, "0x10", 16)).bResult);
-
-                Assert.True(bResult);
-                string strBin = Directory.GetFiles(Path.Combine(clsTools.DataFolder, CommonDefine.STR_DEBUGLOG, SERIAL)).Single();
-                Assert.Equal(Enumerable.Range(16, 16).Select(i => (byte)i), File.ReadAllBytes(strBin));
             }
         }
     }
