@@ -409,9 +409,12 @@ namespace SYNETIX.Tests
         public void WritingToTheToolShowsTheChangesAndWritesOnlyOnOk()
         {
             clsTools.AddTool();
+            // オフセット校正が書く小数2桁の CT/DT は、ほかの項目を書き換えても変わらない
+            clsTools.WriteValue("COM5", "parameters.txt", "TorqueOffsetCT", "61.55");
+            clsTools.WriteValue("COM5", "parameters.txt", "TorqueOffsetDT", "0.25");
             OpenMainWindow();
             Assert.Equal(CommonDefine.CONNECTED_TOOL_US, Field<List<UserControl_HistoryList.HistParaListInfo>>("lstParameterInfo")[Field<int>("iSelectedParameterNumber")].strTagTitle);
-            TypeParameter("textBox_TorqueTargetValue", "110.0");
+            TypeParameter("textBox_TorqueTargetValue", "105.0");
             List<string> lstChanged = new List<string>();
             Func<Form, bool> fnConfirm = fm =>
             {
@@ -426,13 +429,15 @@ namespace SYNETIX.Tests
 
             fnAnswer = fnConfirm;
             Call("button_ParameterApply_Click", fmMain, EventArgs.Empty);
-            Assert.Equal(new[] { Properties.Resources.UPRlblShutOffTorque + " [Nm]=100.0>110.0" }, lstChanged);
+            Assert.Equal(new[] { Properties.Resources.UPRlblShutOffTorque + " [Nm]=100.0>105.0" }, lstChanged);
             Assert.Equal("100", clsTools.ReadValue("COM5", "parameters.txt", "TorqueTarget"));
 
             fnAnswer = Yes;
             Call("button_ParameterApply_Click", fmMain, EventArgs.Empty);
             Assert.Contains(Properties.Resources.MSG_CSM13, lstDialogText.Last());
-            Assert.Equal(110.0, double.Parse(clsTools.ReadValue("COM5", "parameters.txt", "TorqueTarget"), System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Equal(105.0, double.Parse(clsTools.ReadValue("COM5", "parameters.txt", "TorqueTarget"), System.Globalization.CultureInfo.InvariantCulture));
+            Assert.Equal("61.55", clsTools.ReadValue("COM5", "parameters.txt", "TorqueOffsetCT"));
+            Assert.Equal("0.25", clsTools.ReadValue("COM5", "parameters.txt", "TorqueOffsetDT"));
         }
 
         // ジョブ5: 「工具を開く」で非表示の工具を選ぶと、その履歴フォルダを表に戻して工具一覧に出す

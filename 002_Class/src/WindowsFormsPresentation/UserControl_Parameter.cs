@@ -6,7 +6,7 @@ namespace SYNETIX {
 
         private bool TextBoxOffsetCTDT_Check(TextBox txtBox) {
             string strChg = txtBox.Text;
-            CommonDefine.DecimalCheck(ref strChg);
+            CommonDefine.DecimalCheck(ref strChg, true);
             txtBox.Text = strChg;
             decimal min = 0;
             decimal max = 0;
@@ -148,7 +148,7 @@ namespace SYNETIX {
             }
             string strChg = txtBox.Text;
             if (txtBox.Name.Equals("textBox_SnugPointDetectionThreshold")) {
-                CommonDefine.DecimalCheck(ref strChg);
+                CommonDefine.DecimalCheck(ref strChg, true);
             } else if (txtBox.Name.Equals("textBox_SnugPointTorque")) {
                 CommonDefine.DecimalCheck(ref strChg, false);
             }
