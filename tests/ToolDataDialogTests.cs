@@ -167,7 +167,7 @@ namespace SYNETIX.Tests
                 });
 
                 List<string> lstMessage = Run(() => new Form_EventLog(Tool(), new ScrewDriverManagement(null)), null, null,
-                    Enter("textBox_Count", "2"), Click("button_GetEventLog"));
+                    Enter("textBox_Count", "2"), Click("button_Get"));
 
                 Assert.Equal(new[] { Resources.CMNstrMsgReciveLog_3 }, lstMessage);
                 string[] strLine = File.ReadAllLines(SavedFile(clsTools, CommonDefine.STR_LOG).Single());
@@ -191,7 +191,7 @@ namespace SYNETIX.Tests
                 });
 
                 List<string> lstMessage = Run(() => new Form_Statistics(Tool(), new ScrewDriverManagement(null)), null, null,
-                    Enter("textBox_Count", "1"), Click("button_GetStatistics"));
+                    Enter("textBox_Count", "1"), Click("button_Get"));
 
                 Assert.Equal(new[] { Resources.CMNstrMsgRecivestatistics_3 }, lstMessage);
                 string[] strLine = File.ReadAllLines(SavedFile(clsTools, CommonDefine.STR_STATISTICS).Single());

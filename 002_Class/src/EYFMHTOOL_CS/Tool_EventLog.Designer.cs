@@ -24,7 +24,7 @@ namespace SYNETIX
         private void InitializeComponent()
         {
             this.button_Close = new Button();
-            this.button_GetEventLog = new Button();
+            this.button_Get = new Button();
             this.pictureBox1 = new PictureBox();
             this.label_InfoModel = new Label();
             this.label_InfoSerial = new Label();
@@ -52,20 +52,20 @@ namespace SYNETIX
             this.button_Close.EnabledChanged += new System.EventHandler(this.Button_EnabledChanged);
             this.button_Close.Click += new System.EventHandler(this.button_Close_Click);
             // 
-            // button_GetEventLog
+            // button_Get
             // 
-            this.button_GetEventLog.BackColor = Color.FromArgb(0, 65, 192);
-            this.button_GetEventLog.FlatStyle = FlatStyle.Flat;
-            this.button_GetEventLog.Font = new Font("Verdana", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.button_GetEventLog.ForeColor = SystemColors.ControlLightLight;
-            this.button_GetEventLog.Location = new Point(314, 133);
-            this.button_GetEventLog.Name = "button_GetEventLog";
-            this.button_GetEventLog.Size = new Size(160, 29);
-            this.button_GetEventLog.TabIndex = 20;
-            this.button_GetEventLog.Text = "Get Event Log";
-            this.button_GetEventLog.UseVisualStyleBackColor = false;
-            this.button_GetEventLog.EnabledChanged += new System.EventHandler(this.Button_EnabledChanged);
-            this.button_GetEventLog.Click += new System.EventHandler(this.button_GetEventLog_Click);
+            this.button_Get.BackColor = Color.FromArgb(0, 65, 192);
+            this.button_Get.FlatStyle = FlatStyle.Flat;
+            this.button_Get.Font = new Font("Verdana", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.button_Get.ForeColor = SystemColors.ControlLightLight;
+            this.button_Get.Location = new Point(314, 133);
+            this.button_Get.Name = "button_Get";
+            this.button_Get.Size = new Size(160, 29);
+            this.button_Get.TabIndex = 20;
+            this.button_Get.Text = "Get Event Log";
+            this.button_Get.UseVisualStyleBackColor = false;
+            this.button_Get.EnabledChanged += new System.EventHandler(this.Button_EnabledChanged);
+            this.button_Get.Click += new System.EventHandler(this.button_Get_Click);
             // 
             // pictureBox1
             // 
@@ -163,7 +163,7 @@ namespace SYNETIX
             this.Controls.Add(this.label_ModelNo);
             this.Controls.Add(this.label_InfoSerial);
             this.Controls.Add(this.label_InfoModel);
-            this.Controls.Add(this.button_GetEventLog);
+            this.Controls.Add(this.button_Get);
             this.Controls.Add(this.button_Close);
             this.Controls.Add(this.pictureBox1);
             this.Font = new Font("Verdana", 9F, FontStyle.Regular, GraphicsUnit.Point, 0);
@@ -181,15 +181,15 @@ namespace SYNETIX
         #endregion
 
         private Button button_Close;
-        private Button button_GetEventLog;
+        protected Button button_Get;
         private PictureBox pictureBox1;
         private Label label_InfoModel;
         private Label label_InfoSerial;
         private Label label_ModelNo;
         private Label label_SerialNo;
         private Label label23;
-        private Label label_Message;
-        private Label label_Count;
+        protected Label label_Message;
+        protected Label label_Count;
         private TextBox textBox_Count;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using SYNETIX.Properties;
 
@@ -6,6 +7,7 @@ namespace SYNETIX
 {
     /// <summary>
     /// 操作履歴（イベントログ）取得
+    /// ・統計データ取得（Form_Statistics）も同じ画面で、文言と受信するデータだけが違う
     /// </summary>
     public partial class Form_EventLog : Form
     {
@@ -14,9 +16,9 @@ namespace SYNETIX
         /// <summary>
         /// Toolリストの中から選択されたTool
         /// </summary>
-        private ToolInformation conToolInfo;
+        protected ToolInformation conToolInfo;
 
-        private ScrewDriverManagement sdToolManager;
+        protected ScrewDriverManagement sdToolManager;
 
         #endregion
 
@@ -50,9 +52,9 @@ namespace SYNETIX
 
         /// <summary>
         /// 取得ボタンの処理-クリック
-        /// ・指定件数の操作履歴をToolから受信し、Logフォルダに保存する（結果はScrewDriverManagementが表示する）
+        /// ・指定件数のデータをToolから受信し、保存する（結果はScrewDriverManagementが表示する）
         /// </summary>
-        private async void button_GetEventLog_Click(object sender, EventArgs e)
+        private async void button_Get_Click(object sender, EventArgs e)
         {
             ControlOnOff(false);
             // 未入力の場合
@@ -68,7 +70,7 @@ namespace SYNETIX
             textBox_Count.BackColor = CommonDefine.TbNormalColor;
             int iCount = Convert.ToInt32(textBox_Count.Text);
 
-            var backResult = await sdToolManager.GetEventLogDataFromTool(conToolInfo.COMname, conToolInfo.SerialNumber, iCount);
+            var backResult = await GetDataFromTool(iCount);
 
             // 成功した場合
             if (backResult.bResult)
@@ -79,6 +81,14 @@ namespace SYNETIX
             ControlOnOff(true);
         }
         #endregion ボタンイベント
+
+        /// <summary>
+        /// 指定件数の操作履歴をToolから受信し、Logフォルダに保存する
+        /// </summary>
+        protected virtual Task<ScrewDriverManagement.ScrewDriverResult> GetDataFromTool(int iCount)
+        {
+            return sdToolManager.GetEventLogDataFromTool(conToolInfo.COMname, conToolInfo.SerialNumber, iCount);
+        }
 
         /// <summary>
         /// テキストボックス入力制限(数字+BackSpaceのみ)
@@ -107,7 +117,7 @@ namespace SYNETIX
         private void ControlOnOff(bool bOnOff)
         {
             textBox_Count.Enabled = bOnOff;
-            button_GetEventLog.Enabled = bOnOff;
+            button_Get.Enabled = bOnOff;
             button_Close.Enabled = bOnOff;
         }
 
@@ -120,16 +130,23 @@ namespace SYNETIX
         {
             CommonDefine.SetFont4AllControls(this);
 
-            //Form
-            Text = Resources.FMNcmsLog;
-
             //button
-            button_GetEventLog.Text = Resources.CMNbtnGetEventLog;
             button_Close.Text = Resources.CMNbtnClose;
 
             //label
             label_InfoModel.Text = Resources.FMNstrModelType;
             label_InfoSerial.Text = Resources.FMNstrSerialNumber;
+
+            SetDataText();
+        }
+
+        /// <summary>
+        /// 受信するデータの文言
+        /// </summary>
+        protected virtual void SetDataText()
+        {
+            Text = Resources.FMNcmsLog;
+            button_Get.Text = Resources.CMNbtnGetEventLog;
             label_Message.Text = Resources.CMNstrMsgReciveLog_0_1 + Environment.NewLine +
                 Resources.CMNstrMsgReciveLog_0_2;
             label_Count.Text = Resources.FMNstrNumberOfLogsRetrieve;

@@ -1,135 +1,39 @@
 using System;
-using System.Windows.Forms;
+using System.Threading.Tasks;
 using SYNETIX.Properties;
 
 namespace SYNETIX
 {
     /// <summary>
     /// 統計データ取得
+    /// ・画面と操作は操作履歴取得（Form_EventLog）と同じで、文言と受信するデータだけが違う
     /// </summary>
-    public partial class Form_Statistics : Form
+    public class Form_Statistics : Form_EventLog
     {
-        #region Fields
-
-        /// <summary>
-        /// Toolリストの中から選択されたTool
-        /// </summary>
-        private ToolInformation conToolInfo;
-
-        private ScrewDriverManagement sdToolManager;
-
-        #endregion
-
         /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="toolInfo">Toolリストの中から選択されたTool</param>
         /// <param name="sdManager">ToolManagerのToolリスト</param>
-        public Form_Statistics(ToolInformation toolInfo, ScrewDriverManagement sdManager)
+        public Form_Statistics(ToolInformation toolInfo, ScrewDriverManagement sdManager) : base(toolInfo, sdManager)
         {
-            InitializeComponent();
-            SetAllTextInForm();
-
-            conToolInfo = toolInfo.Clone();
-            sdToolManager = sdManager;
-
-            label_ModelNo.Text = conToolInfo.ModelNumber;
-            label_SerialNo.Text = conToolInfo.SerialNumber;
-
-            ActiveControl = textBox_Count;
-        }
-
-        #region ボタンイベント
-        /// <summary>
-        /// 閉じるボタンの処理-クリック
-        /// </summary>
-        private void button_Close_Click(object sender, EventArgs e)
-        {
-            Close();
         }
 
         /// <summary>
-        /// 取得ボタンの処理-クリック
-        /// ・指定件数の統計データをToolから受信し、Statisticsフォルダに保存する（結果はScrewDriverManagementが表示する）
+        /// 指定件数の統計データをToolから受信し、Statisticsフォルダに保存する
         /// </summary>
-        private async void button_GetStatistics_Click(object sender, EventArgs e)
+        protected override Task<ScrewDriverManagement.ScrewDriverResult> GetDataFromTool(int iCount)
         {
-            ControlOnOff(false);
-            // 未入力の場合
-            if (textBox_Count.Text == "")
-            {
-                MessageBox.Show(Resources.MSG_CCD03, Resources.CMNstrMsgCaptionErr,
-                    MessageBoxButtons.OK, MessageBoxIcon.Error);
-                textBox_Count.BackColor = CommonDefine.TbAttentionColor;
-                ControlOnOff(true);
-                textBox_Count.Focus();
-                return;
-            }
-            textBox_Count.BackColor = CommonDefine.TbNormalColor;
-            int iCount = Convert.ToInt32(textBox_Count.Text);
-
-            var backResult = await sdToolManager.GetStatisticsDataFromTool(conToolInfo.COMname, conToolInfo.SerialNumber, iCount);
-
-            // 成功した場合
-            if (backResult.bResult)
-            {
-                CommonDefine.MakeSoundToolUSB();
-            }
-
-            ControlOnOff(true);
-        }
-        #endregion ボタンイベント
-
-        /// <summary>
-        /// テキストボックス入力制限(数字+BackSpaceのみ)
-        /// </summary>
-        private void EditInteger_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar >= '0' && e.KeyChar <= '9' || e.KeyChar == (char)Keys.Back)
-            {
-                return;
-            }
-
-            e.Handled = true;
+            return sdToolManager.GetStatisticsDataFromTool(conToolInfo.COMname, conToolInfo.SerialNumber, iCount);
         }
 
         /// <summary>
-        /// ボタンEnabled変更時に色の変化
+        /// 受信するデータの文言
         /// </summary>
-        private void Button_EnabledChanged(object sender, EventArgs e)
+        protected override void SetDataText()
         {
-            CommonDefine.Button_EnabledChanged_COLOR(sender);
-        }
-
-        /// <summary>
-        /// コントロールの表示・非表示
-        /// </summary>
-        private void ControlOnOff(bool bOnOff)
-        {
-            textBox_Count.Enabled = bOnOff;
-            button_GetStatistics.Enabled = bOnOff;
-            button_Close.Enabled = bOnOff;
-        }
-
-        /// <summary>
-        /// フォーム文言、フォント設定
-        /// 
-        /// ・テキスト・フォントを反映する
-        /// </summary>
-        private void SetAllTextInForm()
-        {
-            CommonDefine.SetFont4AllControls(this);
-
-            //Form
             Text = Resources.FMNcmsStatistics;
-
-            //button
-            button_GetStatistics.Text = Resources.CMNbtnGetstatistics;
-            button_Close.Text = Resources.CMNbtnClose;
-
-            //label
-            label_InfoModel.Text = Resources.FMNstrModelType;
-            label_InfoSerial.Text = Resources.FMNstrSerialNumber;
+            button_Get.Text = Resources.CMNbtnGetstatistics;
             label_Message.Text = Resources.CMNstrMsgRecivestatistics_0_1 + Environment.NewLine +
                 Resources.CMNstrMsgRecivestatistics_0_2;
             label_Count.Text = Resources.FMNstrNumberOfStatisticsacquired;
