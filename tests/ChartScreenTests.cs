@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -323,62 +323,24 @@ namespace SYNETIX.Tests
         }
 
         /// <summary>
-        /// 画面の操作を専用のUIスレッドで走らせ、終わったら開いたままの画面を片付ける。
-        /// Mono の WindowsFormsSynchronizationContext は await の続きを、最初にそれを使ったスレッドへ送る。
-        /// 続きがこのスレッドに戻るよう、このスレッドのコントロールへ送る同期コンテキストを置く
+        /// 画面の操作を UiThread で走らせ、終わったら開いたままの画面を片付ける
         /// </summary>
         private static void RunUi(Action act)
         {
-            Exception exErr = null;
-            Thread th = new Thread(() =>
+            try
             {
-                WindowsFormsSynchronizationContext.AutoInstall = false;
-                SynchronizationContext.SetSynchronizationContext(new ThreadContext());
-                try
+                UiThread.Run(() =>
                 {
                     act();
-                }
-                catch (Exception ex)
-                {
-                    exErr = ex;
-                }
+                    return Task.CompletedTask;
+                }, null);
+            }
+            finally
+            {
                 foreach (Form fm in Application.OpenForms.Cast<Form>().ToList())
                 {
                     fm.Dispose();
                 }
-                WindowsFormsSynchronizationContext.AutoInstall = true;
-            });
-            th.SetApartmentState(ApartmentState.STA);
-            th.Start();
-            th.Join();
-            if (exErr != null)
-            {
-                ExceptionDispatchInfo.Capture(exErr).Throw();
-            }
-        }
-
-        private sealed class ThreadContext : SynchronizationContext
-        {
-            private readonly Control ctl = new Control();
-
-            public ThreadContext()
-            {
-                ctl.CreateControl();
-            }
-
-            public override void Post(SendOrPostCallback d, object state)
-            {
-                ctl.BeginInvoke(d, state);
-            }
-
-            public override void Send(SendOrPostCallback d, object state)
-            {
-                ctl.Invoke(d, state);
-            }
-
-            public override SynchronizationContext CreateCopy()
-            {
-                return this;
             }
         }
 

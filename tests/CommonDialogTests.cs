@@ -17,10 +17,8 @@ namespace SYNETIX.Tests
         private const string SERIAL = "NH1WC00000001";
         private static readonly FieldInfo fiInstaller =
             typeof(ProjectSettings).GetField("bUsingInstaller", BindingFlags.NonPublic | BindingFlags.Static);
-        // Mono の WindowsFormsSynchronizationContext は、プロセスで最初にUIを作ったスレッドの隠しコントロールへ Post する
-        private static readonly FieldInfo fiInvokeControl =
-            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static);
-        private readonly Control ctlInvokeOrg;
+        // 画面の処理の await の続きがこのスレッドで走るように（Dispose で戻す）
+        private readonly IDisposable postHere = UiThread.PostToThisThread();
 
         private readonly StandInToolFolder clsTools = new StandInToolFolder();
         private readonly string strCwdOrg = Directory.GetCurrentDirectory();
@@ -33,16 +31,6 @@ namespace SYNETIX.Tests
 
         public CommonDialogTests()
         {
-            // 別スレッドでUIを動かしたテスト（UiThread）の後でも、画面の処理の await の続きがこのスレッドで走るように
-            // 差し替える（Dispose で戻す）
-            if (fiInvokeControl != null)
-            {
-                ctlInvokeOrg = (Control)fiInvokeControl.GetValue(null);
-                Control ctlInvoke = new Control();
-                ctlInvoke.CreateControl();
-                fiInvokeControl.SetValue(null, ctlInvoke);
-            }
-
             // プログラムフォルダ（カレント）を一時フォルダに置く。データフォルダは既定の場所に作っておく
             Directory.SetCurrentDirectory(clsTools.Root);
             fiInstaller.SetValue(null, false);
@@ -68,11 +56,7 @@ namespace SYNETIX.Tests
             // 終了の手順（ジョブ43：設定の保存とログの終了）は通さずに画面を片付ける（ログは開いたまま）
             fmMain?.Dispose();
             timerAnswer.Dispose();
-            if (fiInvokeControl != null)
-            {
-                ((Control)fiInvokeControl.GetValue(null)).Dispose();
-                fiInvokeControl.SetValue(null, ctlInvokeOrg);
-            }
+            postHere.Dispose();
             fiInstaller.SetValue(null, true);
             Directory.SetCurrentDirectory(strCwdOrg);
             clsTools.Dispose();

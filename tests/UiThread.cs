@@ -23,13 +23,9 @@ namespace SYNETIX.Tests
             SynchronizationContext ctxOrg = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             System.Windows.Forms.Timer tm = new System.Windows.Forms.Timer();
-            Control ctlInvokeOrg = (Control)fiInvokeControl?.GetValue(null);
-            Control ctlInvoke = new Control();
+            IDisposable postHere = PostToThisThread();
             try
             {
-                // 処理の await の続きがこのスレッドに戻るように
-                ctlInvoke.CreateControl();
-                fiInvokeControl?.SetValue(null, ctlInvoke);
                 tm.Interval = 50;
                 tm.Tick += (s, e) =>
                 {
@@ -56,9 +52,34 @@ namespace SYNETIX.Tests
             finally
             {
                 tm.Dispose();
+                postHere.Dispose();
+                SynchronizationContext.SetSynchronizationContext(ctxOrg);
+            }
+        }
+
+        /// <summary>
+        /// 画面の処理の await の続きがこのスレッドに戻るように、Post 先をこのスレッドのコントロールにする（Dispose で戻す）
+        /// </summary>
+        public static IDisposable PostToThisThread()
+        {
+            return new PostTarget();
+        }
+
+        private sealed class PostTarget : IDisposable
+        {
+            private readonly Control ctlInvokeOrg = (Control)fiInvokeControl?.GetValue(null);
+            private readonly Control ctlInvoke = new Control();
+
+            public PostTarget()
+            {
+                ctlInvoke.CreateControl();
+                fiInvokeControl?.SetValue(null, ctlInvoke);
+            }
+
+            public void Dispose()
+            {
                 fiInvokeControl?.SetValue(null, ctlInvokeOrg);
                 ctlInvoke.Dispose();
-                SynchronizationContext.SetSynchronizationContext(ctxOrg);
             }
         }
 
