@@ -16,12 +16,12 @@ namespace SYNETIX.Tests
             string strDst = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             try
             {
-                // インストーラーをそのMainから起動する（Windows以外はMonoで）
-                string strExe = typeof(Install.Form_Main).Assembly.Location;
+                // インストーラーをそのMainから起動する（Windows以外はMonoで）。作業フォルダはインストーラーのフォルダ以外
+                string strExe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Install.exe");
                 ProcessStartInfo psInfo = Environment.OSVersion.Platform == PlatformID.Win32NT
                     ? new ProcessStartInfo(strExe) : new ProcessStartInfo("mono", "\"" + strExe + "\"");
                 psInfo.UseShellExecute = false;
-                psInfo.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                psInfo.WorkingDirectory = Path.GetTempPath();
                 psInfo.EnvironmentVariables["LANG"] = strLang;
                 psInfo.EnvironmentVariables["SYNETIX_INSTALL_DIR"] = strDst;
                 using (Process process = Process.Start(psInfo))
