@@ -156,6 +156,14 @@ namespace SYNETIX.Tests
             Pump(() => fmMain.Enabled && !Application.OpenForms.Cast<Form>().Any(f => f is Form_ComInProcess));
         }
 
+        // 確認で Esc キーを押す
+        private static bool Escape(Form fm)
+        {
+            MethodInfo miKey = typeof(Form).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
+            fm.BeginInvoke((Action)(() => miKey.Invoke(fm, new object[] { Keys.Escape })));
+            return true;
+        }
+
         // 工具一覧の工具タグ、パラメータ一覧・履歴一覧のタグをクリック
         private void SelectTool(string strSerial)
         {
@@ -244,7 +252,7 @@ namespace SYNETIX.Tests
             Assert.Equal(-1, ListIndex("lstHistoryInfo", "20240501102030"));
         }
 
-        // ジョブ29: プリセットの削除は確認を出し、キャンセルでは残し、OK で消す
+        // ジョブ29: プリセットの削除は確認を出し、キャンセル・Esc では残し、OK で消す
         [Fact]
         public void DeletePresetKeepsItOnCancelAndDeletesItOnOk()
         {
@@ -254,6 +262,10 @@ namespace SYNETIX.Tests
             fnAnswer = No;
             Call("CallBackClickBtnFromUCPLEvent", fmMain, new CommonDefine.ButtonClickEventArgs(12, ListIndex("lstParameterInfo", "P1")));
             Assert.Contains(Properties.Resources.MSG_FMN30, lstDialogText.Last());
+            Assert.True(File.Exists(strPreset));
+
+            fnAnswer = Escape;
+            Call("CallBackClickBtnFromUCPLEvent", fmMain, new CommonDefine.ButtonClickEventArgs(12, ListIndex("lstParameterInfo", "P1")));
             Assert.True(File.Exists(strPreset));
 
             fnAnswer = Yes;

@@ -174,9 +174,9 @@ namespace SYNETIX
                 btn.Location = new Point(iBtnX, iBtnY);
             }
 
-            AcceptButton = button_Yes.Visible ? button_Yes : null;
-            CancelButton = button_No.Visible ? button_No : button_Yes;
-            ActiveControl = button_Yes.Visible ? button_Yes : button_No;
+            AcceptButton = button_Yes.Text != "" ? button_Yes : null;
+            CancelButton = (button_No.Text != "" && bLeftButton) ? button_No : button_Yes;
+            ActiveControl = button_Yes.Text != "" ? button_Yes : button_No;
         }
         #endregion
 
