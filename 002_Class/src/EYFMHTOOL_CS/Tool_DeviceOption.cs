@@ -138,6 +138,7 @@ namespace SYNETIX
             if (!backResult.bResult)
             {
                 Close();
+                return;
             }
 
             // メイン画面を有効化
