@@ -1275,7 +1275,7 @@ namespace SYNETIX
                 lstTI[i].LastAccess = File.GetLastAccessTime(lstTI[i].HistoryFolder);
             }
 
-            lstTI.Sort((a, b) => (int)(b.LastAccess - a.LastAccess).TotalMilliseconds);
+            lstTI.Sort((a, b) => b.LastAccess.CompareTo(a.LastAccess));
 
             return;
         }
