@@ -844,7 +844,7 @@ Properties.Resources.CMNbtnOK, null, "", false);
                             strFN = strFN.TrimStart('.'); //隠しフォルダ
                         }
 
-                        int fd = lstFolderInDestination.FindIndex(n => n.Contains(strFN));
+                        int fd = lstFolderInDestination.FindIndex(n => Path.GetFileName(n).TrimStart('.') == strFN);
                         if (fd >= 0)
                         {
                             CommonDefine.CopyDirectory(lstFolderInSource[i], lstFolderInDestination[fd], true, false, false,
