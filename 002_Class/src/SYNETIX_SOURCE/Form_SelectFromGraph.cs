@@ -510,7 +510,10 @@ namespace SYNETIX
         private void chart_WorkWaveform_MouseUp(object sender, MouseEventArgs e)
         {
             chart_WorkWaveform.BackColor = Color.White;
-            ButtonONOFFduringGraph(true);
+            if (iSettingMoving != MOVING_TARGET.Unselected)
+            {
+                ButtonONOFFduringGraph(true);
+            }
             iSettingMoving = MOVING_TARGET.Unselected;
             this.Cursor = Cursors.Default;
         }
