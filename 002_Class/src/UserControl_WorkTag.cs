@@ -143,6 +143,7 @@ namespace SYNETIX
         {
             // 項目位置保存（クリック時使用）
             this.iListNumber = stTAGinfo.iListNumber;
+            bPercentJudge = false;
 
             if (stTAGinfo.iType == -1)
             {
@@ -169,6 +170,8 @@ namespace SYNETIX
                 label_TorqueValue.Text = stTAGinfo.dTorque.ToString("F2");
                 label_ActualTorque.Text = "";
                 label_Percent.Text = "";
+                label_Percent.ForeColor = label_TorqueValue.ForeColor;
+                label_Percent.ResetBackColor();
                 label_CT.Text = stTAGinfo.dCTinTool.ToString("F2");
                 label_DT.Text = stTAGinfo.dDTinTool.ToString("F2");
 
@@ -201,6 +204,11 @@ namespace SYNETIX
                 {
                     bPercentJudge = true;
                     label_Percent.ForeColor = CommonDefine.OffsetCTOKColor;
+                }
+                else
+                {
+                    label_Percent.ForeColor = label_TorqueValue.ForeColor;
+                    label_Percent.ResetBackColor();
                 }
 
                 this.Visible = true;
