@@ -74,6 +74,28 @@ namespace SYNETIX.Tests
             }
         }
 
+        // ジョブ2（10台目）: 表示は9台まで、古い工具は隠しフォルダになり、その工具をつなぐと元の履歴フォルダに戻る
+        [Fact]
+        public void PairingAToolHiddenAsTheOldestOfTenBringsBackItsHistory()
+        {
+            using (StandInToolFolder clsTools = new StandInToolFolder())
+            {
+                clsTools.AddTool();
+                for (int i = 0; i < 10; i++)
+                {
+                    string strFolder = Path.Combine(clsTools.HistoryFolder, (i == 0) ? SERIAL : "NH1WC0000001" + i);
+                    Directory.CreateDirectory(Path.Combine(strFolder, "20240501102030"));
+                    File.WriteAllText(Path.Combine(strFolder, CommonDefine.STR_SYNETIX + CommonDefine.EXT_TXT), "");
+                    Directory.SetLastAccessTime(strFolder, DateTime.Now.AddDays(i - 10));
+                }
+
+                PairAndRun(clsTools, (clsMgr, clsPaired) => Task.FromResult(0));
+
+                Assert.True(Directory.Exists(Path.Combine(clsTools.HistoryFolder, SERIAL, "20240501102030")));
+                Assert.False(Directory.Exists(Path.Combine(clsTools.HistoryFolder, "." + SERIAL)));
+            }
+        }
+
         // ジョブ2（ツールでないポート）: 応答が無いので再試行画面になり、中止すると一覧に載らない
         [Fact]
         public void PortWithoutAToolTimesOutAndIsNotPaired()

@@ -338,7 +338,7 @@ namespace SYNETIX
 
                         Directory.Move(lstDirList[i], tempPath);
 
-                        AddHiddenToolList(lstDirList[i]);
+                        AddHiddenToolList(tempPath);
                     }
                 }
             }
