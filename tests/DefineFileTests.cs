@@ -117,7 +117,7 @@ namespace SYNETIX.Tests
             Assert.Empty(lstDialog);
         }
 
-        // ジョブ22: 範囲外の値は編集時に拒否され、Defaultボタンはオフセットを機種の初期値に戻す
+        // ジョブ22: 範囲外の値・空欄は編集時に拒否され、Defaultボタンはオフセットを機種の初期値に戻す
         [Fact]
         public void EditRefusesOutOfRangeValueAndDefaultRestoresOffset()
         {
@@ -146,6 +146,12 @@ namespace SYNETIX.Tests
                 Raise((Button)ucp.Controls.Find("button_Default", true)[0], "OnClick", EventArgs.Empty);
                 Assert.Equal("60.00", tbCT.Text);
                 Assert.Equal(60.0, ucp.ParamEditInfo.TorqueOffsetCT);
+
+                // トルク指定の欄を空にしてから「グラフから」に切り替えても、一括チェックは空欄を不備として答える
+                ((RadioButton)ucp.Controls.Find("radioButton_SnugPointTorque", true)[0]).Checked = true;
+                Box(ucp, "textBox_SnugPointTorque").Text = "";
+                ((RadioButton)ucp.Controls.Find("radioButton_SnugPointInput", true)[0]).Checked = true;
+                Assert.Equal(CommonDefine.SYNETIX_RESULT.NG, ucp.EditParameTextAll());
             });
         }
     }

@@ -191,7 +191,9 @@ namespace SYNETIX {
                     return false;
                 }
             }
-            _paramEditInfo.SnugPointTorque = CommonDefine.ChangeNmTorqueVal(double.Parse(textBox_SnugPointTorque.Text));
+            if (txtBox.Name.Equals("textBox_SnugPointTorque")) {
+                _paramEditInfo.SnugPointTorque = CommonDefine.ChangeNmTorqueVal(double.Parse(txtBox.Text));
+            }
             return true;
         }
 
