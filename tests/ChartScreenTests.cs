@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SYNETIX.Tests
 {
-    // ジョブ18/31/32/33: 波形グラフの画面（作業詳細、グラフから選択）
+    // 波形グラフの画面（作業詳細、グラフから選択）
     public class ChartScreenTests : IDisposable
     {
         private const int WAVE_COUNT = 40;
@@ -27,7 +27,7 @@ namespace SYNETIX.Tests
             Directory.Delete(strDir, true);
         }
 
-        // ジョブ18: 履歴行のダブルクリックで開く作業詳細。軸の切替・拡大・ドラッグ移動・作業切替・CSV出力
+        // 履歴行のダブルクリックで開く作業詳細。軸の切替・拡大・ドラッグ移動・作業切替・CSV出力
         [Fact]
         public void WorkDetailsRescalesPansSwitchesWorkAndExports()
         {
@@ -101,7 +101,7 @@ namespace SYNETIX.Tests
             });
         }
 
-        // ジョブ32: グラフから選択。矩形のドラッグ（プロット外は止まる）、開始角度と閾値を選び Yes で編集中パラメータへ
+        // グラフから選択。矩形のドラッグ（プロット外は止まる）、開始角度と閾値を選び Yes で編集中パラメータへ
         [Fact]
         public void SelectFromGraphWritesStartAngleAndThresholdIntoTheEditor()
         {
@@ -178,7 +178,7 @@ namespace SYNETIX.Tests
             });
         }
 
-        // ジョブ33: 「Setting」は最新の作業詳細を開き、続けて簡易設定を自動で開く
+        // 「Setting」は最新の作業詳細を開き、続けて簡易設定を自動で開く
         [Fact]
         public void SettingOpensWorkDetailsAndThenTheQuickSettings()
         {
@@ -222,7 +222,7 @@ namespace SYNETIX.Tests
             });
         }
 
-        // ジョブ31: オフセット画面の作業一覧でダブルクリックすると作業詳細（オフセット用の小さい表示）
+        // オフセット画面の作業一覧でダブルクリックすると作業詳細（オフセット用の小さい表示）
         [Fact]
         public void OffsetWorkListOpensWorkDetails()
         {

@@ -53,7 +53,7 @@ namespace SYNETIX.Tests
 
         public void Dispose()
         {
-            // 終了の手順（ジョブ43：設定の保存とログの終了）は通さずに画面を片付ける（ログは開いたまま）
+            // 終了の手順（設定の保存とログの終了）は通さずに画面を片付ける（ログは開いたまま）
             fmMain?.Dispose();
             timerAnswer.Dispose();
             postHere.Dispose();
@@ -234,7 +234,7 @@ namespace SYNETIX.Tests
         }
         #endregion
 
-        // ジョブ12: 履歴フォルダの削除は確認を出し、OK で消す
+        // 履歴フォルダの削除は確認を出し、OK で消す
         [Fact]
         public void DeleteHistoryAsksAndDeletesOnOk()
         {
@@ -252,7 +252,7 @@ namespace SYNETIX.Tests
             Assert.Equal(-1, ListIndex("lstHistoryInfo", "20240501102030"));
         }
 
-        // ジョブ29: プリセットの削除は確認を出し、キャンセル・Esc では残し、OK で消す
+        // プリセットの削除は確認を出し、キャンセル・Esc では残し、OK で消す
         [Fact]
         public void DeletePresetKeepsItOnCancelAndDeletesItOnOk()
         {
@@ -274,7 +274,7 @@ namespace SYNETIX.Tests
             Assert.Equal(-1, ListIndex("lstParameterInfo", "P1"));
         }
 
-        // ジョブ22: 編集中に別のプリセットを選ぶと破棄を確認し、いいえでは編集を続け、はいで切り替える
+        // 編集中に別のプリセットを選ぶと破棄を確認し、いいえでは編集を続け、はいで切り替える
         [Fact]
         public void SwitchingPresetWhileEditingAsksToDiscardTheEdits()
         {
@@ -298,7 +298,7 @@ namespace SYNETIX.Tests
             Assert.Equal("50.0", tbTorque.Text);
         }
 
-        // ジョブ21: 新規作成は工具の機種を示して名前とコメントを聞き、その名前のプリセットを作って選ぶ
+        // 新規作成は工具の機種を示して名前とコメントを聞き、その名前のプリセットを作って選ぶ
         [Fact]
         public void CreateNewAsksNameAndCommentAndMakesThePreset()
         {
@@ -324,7 +324,7 @@ namespace SYNETIX.Tests
             Assert.Equal(ListIndex("lstParameterInfo", "M6 bolt"), Field<int>("iSelectedParameterNumber"));
         }
 
-        // ジョブ25: 新しいプリセットとして保存は名前とコメントを聞き、編集中の値で新しいプリセットを作る
+        // 新しいプリセットとして保存は名前とコメントを聞き、編集中の値で新しいプリセットを作る
         [Fact]
         public void SaveAsNewPresetWritesTheEditedValuesUnderTheNewName()
         {
@@ -378,7 +378,7 @@ namespace SYNETIX.Tests
             fmAdd.Dispose();
         }
 
-        // ジョブ20: 取り込むCSVの名前が既にあるプリセットと同じ時、「名前を変える」で別名を聞いてそこへ取り込む
+        // 取り込むCSVの名前が既にあるプリセットと同じ時、「名前を変える」で別名を聞いてそこへ取り込む
         [Fact]
         public void ImportingACsvWithAnExistingNameSavesItUnderANewName()
         {
@@ -400,7 +400,7 @@ namespace SYNETIX.Tests
             Assert.Equal(100.0, LoadPreset(strP1).TorqueTarget);
         }
 
-        // ジョブ23: ツールへ送る前に現在値と編集値を並べ、変わる項目に色を付ける。キャンセルは送らず、OK で書き込む
+        // ツールへ送る前に現在値と編集値を並べ、変わる項目に色を付ける。キャンセルは送らず、OK で書き込む
         [Fact]
         public void WritingToTheToolShowsTheChangesAndWritesOnlyOnOk()
         {
@@ -436,7 +436,7 @@ namespace SYNETIX.Tests
             Assert.Equal("0.25", clsTools.ReadValue("COM5", "parameters.txt", "TorqueOffsetDT"));
         }
 
-        // ジョブ5: 「工具を開く」で非表示の工具を選ぶと、その履歴フォルダを表に戻して工具一覧に出す
+        // 「工具を開く」で非表示の工具を選ぶと、その履歴フォルダを表に戻して工具一覧に出す
         [Fact]
         public void OpenToolShowsAHiddenToolAgain()
         {

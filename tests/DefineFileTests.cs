@@ -70,7 +70,7 @@ namespace SYNETIX.Tests
             ctl.GetType().GetMethod(strOnMethod, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(ctl, new object[] { e });
         }
 
-        // ジョブ19: プリセットのパラメータを機種の設定範囲とともに表示
+        // プリセットのパラメータを機種の設定範囲とともに表示
         [Fact]
         public void PresetIsShownWithTheRangesOfItsModel()
         {
@@ -97,7 +97,7 @@ namespace SYNETIX.Tests
             Assert.Contains(lstRange, n => n.Item == "Correction_Slope");   // NH1では.rdfnにのみある項目
         }
 
-        // ジョブ21: 新規プリセットの元になる機種の初期パラメータが、どの機種もプログラム自身の範囲チェックを通る
+        // 新規プリセットの元になる機種の初期パラメータが、どの機種もプログラム自身の範囲チェックを通る
         [Fact]
         public void EveryModelHasDefaultsWithinItsRanges()
         {
@@ -117,7 +117,7 @@ namespace SYNETIX.Tests
             Assert.Empty(lstDialog);
         }
 
-        // ジョブ22: 範囲外の値・空欄は編集時に拒否され、Defaultボタンはオフセットを機種の初期値に戻す
+        // 範囲外の値・空欄は編集時に拒否され、Defaultボタンはオフセットを機種の初期値に戻す
         [Fact]
         public void EditRefusesOutOfRangeValueAndDefaultRestoresOffset()
         {

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SYNETIX.Tests
 {
-    // メイン画面のジョブ: 起動(1)、終了(43)、オプション(44)、対応工具(45)、ソフトウェアバージョン(46)
+    // メイン画面のジョブ: 起動、終了、オプション、対応工具、ソフトウェアバージョン
     public class MainWindowTests : IDisposable
     {
         private readonly string strDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
@@ -114,7 +114,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ1: 初回起動はデータフォルダの作成を問い、OK で History/Parameter を作ってメイン画面を開く
+        // 初回起動はデータフォルダの作成を問い、OK で History/Parameter を作ってメイン画面を開く
         [Fact]
         public void FirstStartCreatesTheDataFolderAndShowsTheMainWindow()
         {
@@ -131,7 +131,7 @@ namespace SYNETIX.Tests
             Assert.True(Directory.Exists(Path.Combine(strTop, CommonDefine.STR_PARAMETER)));
         }
 
-        // ジョブ43: ファイル→終了は確認を出し、キャンセルでは閉じず、OK で設定ファイルを書いて閉じる
+        // ファイル→終了は確認を出し、キャンセルでは閉じず、OK で設定ファイルを書いて閉じる
         [Fact]
         public void ExitAsksFirstAndClosesOnlyOnOk()
         {
@@ -151,7 +151,7 @@ namespace SYNETIX.Tests
             });
         }
 
-        // ジョブ44: オプションで言語・単位・既定タブ・CSV区切り・表示列を変えると保存され、メイン画面が言い換わる
+        // オプションで言語・単位・既定タブ・CSV区切り・表示列を変えると保存され、メイン画面が言い換わる
         [Fact]
         public void OptionsAreKeptAndTheMainWindowIsRelabelled()
         {
@@ -178,7 +178,7 @@ namespace SYNETIX.Tests
             });
         }
 
-        // ジョブ45: ヘルプ→対応工具は全モデルを一覧する
+        // ヘルプ→対応工具は全モデルを一覧する
         [Fact]
         public void CompatibleToolsListsEveryModel()
         {
@@ -189,7 +189,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ46: ヘルプ→ソフトウェアバージョンは製品名とバージョンを示す
+        // ヘルプ→ソフトウェアバージョンは製品名とバージョンを示す
         [Fact]
         public void SoftwareVersionShowsTheProgramVersion()
         {

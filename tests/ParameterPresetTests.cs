@@ -5,7 +5,7 @@ namespace SYNETIX.Tests
 {
     public class ParameterPresetTests
     {
-        // ジョブ24/25: プリセットの保存と読込
+        // プリセットの保存と読込
         [Fact]
         public void SavedPresetLoadsBackWithItsValues()
         {

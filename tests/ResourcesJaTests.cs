@@ -7,7 +7,7 @@ namespace SYNETIX.Tests
 {
     public class ResourcesJaTests
     {
-        // ジョブ22/23/44: 日本語表示でも、CT/DTエラーの文言で強調する入力欄（締付トルク・上限・下限）が判定でき、"MAX"が値に置き換わる
+        // 日本語表示でも、CT/DTエラーの文言で強調する入力欄（締付トルク・上限・下限）が判定でき、"MAX"が値に置き換わる
         [Fact]
         public void JapaneseCtDtMessageNamesTheFieldToHighlight()
         {

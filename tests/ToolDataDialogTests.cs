@@ -10,7 +10,7 @@ using Xunit;
 namespace SYNETIX.Tests
 {
     /// <summary>
-    /// ツールデータの画面（ジョブ35～39）: Form_Main と同じく画面を ShowDialog で開き、ボタンを押して
+    /// ツールデータの画面: Form_Main と同じく画面を ShowDialog で開き、ボタンを押して
     /// スタンドインツールから読み（書き）、ScrewDriverManagement が出す結果の画面に答えて閉じる
     /// </summary>
     public class ToolDataDialogTests
@@ -112,7 +112,7 @@ namespace SYNETIX.Tests
             return Directory.Exists(strDir) ? Directory.GetFiles(strDir) : new string[0];
         }
 
-        // ジョブ35: 前回のフォルダから選んだファームファイルをツールへ送る
+        // 前回のフォルダから選んだファームファイルをツールへ送る
         [Fact]
         public void FirmwareUpdateSendsTheChosenFileToTheTool()
         {
@@ -133,7 +133,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ35: ヘッダ種別が2でないファイルは送らずにエラー。使ったフォルダは次回のために返す
+        // ヘッダ種別が2でないファイルは送らずにエラー。使ったフォルダは次回のために返す
         [Fact]
         public void FirmwareUpdateRejectsAFileWhoseHeaderTypeIsNot2()
         {
@@ -153,7 +153,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ36: 指定件数（新しい方から）の操作履歴を Log\<シリアル>\<日時>.csv に保存
+        // 指定件数（新しい方から）の操作履歴を Log\<シリアル>\<日時>.csv に保存
         [Fact]
         public void EventLogSavesTheLatestLogsAsCsv()
         {
@@ -177,7 +177,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ37: 統計を Statistics\<シリアル>\<日時>.csv に保存
+        // 統計を Statistics\<シリアル>\<日時>.csv に保存
         [Fact]
         public void StatisticsSavesTheLatestStatisticsAsCsv()
         {
@@ -200,7 +200,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ38: 無線状態を WirelessStatus\<シリアル>\<日時>.csv に保存
+        // 無線状態を WirelessStatus\<シリアル>\<日時>.csv に保存
         [Fact]
         public void WirelessStatusSavesTheToolsRecordsAsCsv()
         {
@@ -221,7 +221,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ39: 開始アドレス（16進）から指定バイト数を DebugLog\<シリアル>\<日時>.bin に保存
+        // 開始アドレス（16進）から指定バイト数を DebugLog\<シリアル>\<日時>.bin に保存
         [Fact]
         public void DebugLogSavesTheMemoryFromTheStartAddress()
         {

@@ -50,7 +50,7 @@ namespace SYNETIX.Tests
             }, Answer);
         }
 
-        // ジョブ2: 起動時のペアリング（時計がずれていれば合わせる）
+        // 起動時のペアリング（時計がずれていれば合わせる）
         [Fact]
         public void PairingAtStartReadsTheToolAndSetsItsClock()
         {
@@ -74,7 +74,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ2（10台目）: 表示は9台まで、古い工具は隠しフォルダになり、その工具をつなぐと元の履歴フォルダに戻る
+        // 10台目: 表示は9台まで、古い工具は隠しフォルダになり、その工具をつなぐと元の履歴フォルダに戻る
         [Fact]
         public void PairingAToolHiddenAsTheOldestOfTenBringsBackItsHistory()
         {
@@ -96,7 +96,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ2（ツールでないポート）: 応答が無いので再試行画面になり、中止すると一覧に載らない
+        // ツールでないポート: 応答が無いので再試行画面になり、中止すると一覧に載らない
         [Fact]
         public void PortWithoutAToolTimesOutAndIsNotPaired()
         {
@@ -119,7 +119,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ3: 抜くと未接続になり、挿し直すとペアリングし直して接続に戻る
+        // 抜くと未接続になり、挿し直すとペアリングし直して接続に戻る
         [Fact]
         public void UnplugAndPlugUpdateTheConnectedState()
         {
@@ -151,7 +151,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ9: 作業履歴を History\シリアル\日時\*.sdt に取り込み、ツールの記録は残す／消す
+        // 作業履歴を History\シリアル\日時\*.sdt に取り込み、ツールの記録は残す／消す
         [Fact]
         public void AcquiredHistoryIsSavedAsSdtAndKeptOrDeletedInTheTool()
         {
@@ -198,7 +198,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ23: パラメータの書込み（範囲外はツールが断り、元のまま）
+        // パラメータの書込み（範囲外はツールが断り、元のまま）
         [Fact]
         public void ParametersWrittenToTheToolAreReadBackAndOutOfRangeIsRefused()
         {
@@ -227,7 +227,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ30: 工場出荷状態に戻す（パラメータとメンテナンスアラーム）
+        // 工場出荷状態に戻す（パラメータとメンテナンスアラーム）
         [Fact]
         public void FactoryResetRestoresTheShippedSettings()
         {
@@ -256,7 +256,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ31: オフセット校正（Offset\Temporary へ取得してツールの記録を消し、CT/DTを適用する）
+        // オフセット校正（Offset\Temporary へ取得してツールの記録を消し、CT/DTを適用する）
         [Fact]
         public void OffsetAcquireSavesToTemporaryAndApplyWritesCTDT()
         {
@@ -287,7 +287,7 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ジョブ34: 機器設定（時計、シリアル番号、メンテナンスアラーム）
+        // 機器設定（時計、シリアル番号、メンテナンスアラーム）
         [Fact]
         public void DeviceOptionsChangeClockSerialAndMaintenanceAlarm()
         {

@@ -1,7 +1,7 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting, the Chart control of the .NET Framework.
 // Mono 6.8 ships only a shell of that assembly (BeginInit, ChartAreas.Add, AddXY... throw NotImplementedException),
 // so when the program is not built on Windows it references this assembly (Charting.Stub.dll) instead.
-// Only the members the program uses (STANDINS.md §2). It draws each series as a line (circles where MarkerStyle
+// Only the members the program uses. It draws each series as a line (circles where MarkerStyle
 // asks), the axes with their labels and titles, the cursor line and the annotations; it maps values to pixels
 // linearly from Minimum/Maximum over the plot area; it moves (and, once selected, resizes by its corners) an
 // annotation that allows it on a left drag, before the form's own MouseMove handler runs; it raises Paint after
