@@ -57,7 +57,7 @@ namespace SYNETIX.Tests
                     ComboBox cbName = All(fm).OfType<ComboBox>().First(cb => cb.GetType() == typeof(ComboBox)
                         && cb.DropDownStyle == ComboBoxStyle.DropDown);
                     // 消えないフォルダへ移ってから選ぶ（Mono は最後に開いていたフォルダを覚え、それが消えていると次から開けない）
-                    cbName.Text = Path.GetTempPath();
+                    cbName.Text = AppDomain.CurrentDomain.BaseDirectory;
                     ((Button)fm.AcceptButton).PerformClick();
                     cbName.Text = strPick;
                     ((Button)fm.AcceptButton).PerformClick();
@@ -144,7 +144,7 @@ namespace SYNETIX.Tests
                 File.WriteAllBytes(strFile, FirmwareFile(1));
                 Form_FirmwareUpdate fmFW = null;
 
-                List<string> lstMessage = Run(() => fmFW = new Form_FirmwareUpdate(Tool(), new ScrewDriverManagement(null), Path.GetTempPath()),
+                List<string> lstMessage = Run(() => fmFW = new Form_FirmwareUpdate(Tool(), new ScrewDriverManagement(null), AppDomain.CurrentDomain.BaseDirectory),
                     strFile, new List<string>(), Click("button_Browse"), Click("button_Update"));
 
                 Assert.Equal(new[] { Resources.CMNstrMsgSendFW_6 }, lstMessage);
