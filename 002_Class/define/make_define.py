@@ -1,7 +1,7 @@
 #!/usr/bin/env python3
 # 機種定義ファイル define/<機種>.idfn（初期パラメータ）と define/<機種>.rdfn（設定範囲）を作る。
 # 書く順序と型は読込側と同じ（BinaryReader: int=Int32, dbl=Double, bool=1バイト, リトルエンディアン）:
-#   .idfn: UserControl_Parameter.ReadParameterInfoFromFile (src/ToolManager/UserControl_Parameter/UserControl_Parameter.cs)
+#   .idfn: UserControl_Parameter.ReadParameterInfoFromFile (src/UserControls/UserControl_Parameter.SetAndApply.cs)
 #   .rdfn: CommonDefine.GetParameterRange (src/Interface/CommonDefine.cs)
 # 使い方: python3 make_define.py   （このスクリプトのあるフォルダに12ファイルを書く）
 import os, struct
