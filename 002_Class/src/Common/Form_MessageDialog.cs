@@ -161,11 +161,13 @@ namespace SYNETIX
             ClientSize = new Size(ClientSize.Width, iY + MARGIN - ITEM_SPACE + pictureBox1.Height);
 
             // ボタン（右:Yes、左:No。文字列が空のボタンは出さない）
+            bool bShowYes = button_Yes.Text != "";
+            bool bShowNo = button_No.Text != "" && bLeftButton;
             int iBtnY = ClientSize.Height - pictureBox1.Height + (pictureBox1.Height - button_Yes.Height) / 2;
             int iBtnX = ClientSize.Width - MARGIN + BUTTON_SPACE;
             foreach (Button btn in new Button[] { button_Yes, button_No })
             {
-                if (btn.Text == "" || (btn == button_No && !bLeftButton))
+                if (!((btn == button_Yes) ? bShowYes : bShowNo))
                 {
                     btn.Visible = false;
                     continue;
@@ -174,9 +176,9 @@ namespace SYNETIX
                 btn.Location = new Point(iBtnX, iBtnY);
             }
 
-            AcceptButton = button_Yes.Text != "" ? button_Yes : null;
-            CancelButton = (button_No.Text != "" && bLeftButton) ? button_No : button_Yes;
-            ActiveControl = button_Yes.Text != "" ? button_Yes : button_No;
+            AcceptButton = bShowYes ? button_Yes : null;
+            CancelButton = bShowNo ? button_No : button_Yes;
+            ActiveControl = bShowYes ? button_Yes : button_No;
         }
         #endregion
 
