@@ -51,11 +51,11 @@ namespace Install
 
             if (cultureName == "ja")
 			{
-				psInfo.FileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "x86" + System.IO.Path.DirectorySeparatorChar + "Install-ja.cmd");
+				psInfo.FileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "x86", "Install-ja.cmd");
 			}
 			else
 			{
-				psInfo.FileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "x86" + System.IO.Path.DirectorySeparatorChar + "Install-en.cmd");
+				psInfo.FileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "x86", "Install-en.cmd");
 			}
 			psInfo.CreateNoWindow = true;
             psInfo.UseShellExecute = false;
