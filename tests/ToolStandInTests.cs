@@ -183,6 +183,7 @@ namespace SYNETIX.Tests
                 WorkSummary clsFirst = lstWork.Find(w => w.SdtFileName == "00001.sdt");
                 Assert.Equal(new DateTime(2024, 5, 1, 10, 20, 30), clsFirst.WorkDateTime);
                 Assert.True(clsFirst.WorkResult);
+                Assert.Equal(1u, clsFirst.WorkNumber);
                 Assert.Equal(118.5, clsFirst.TorqueResult, 1);
                 Assert.Equal(100, clsFirst.Parameter.TorqueTarget, 1);
                 Assert.False(lstWork.Find(w => w.SdtFileName == "00002.sdt").WorkResult);

@@ -4000,6 +4000,7 @@ namespace SYNETIX
 
             // Work count
             Array.Clear(bTemp, 0, 4);
+            Array.Copy(bPayload, 0 + 4, bTemp, 0, 4);
             stW.WorkNumber = BitConverter.ToUInt32(bTemp, 0);
 
             stW.WorkYear = bPayload[8];
