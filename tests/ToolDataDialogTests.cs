@@ -133,9 +133,9 @@ namespace SYNETIX.Tests
             }
         }
 
-        // ヘッダ種別が2でないファイルは送らずにエラー。使ったフォルダは次回のために返す
+        // ヘッダ種別が2でないファイル、無いファイルは送らずにエラー。使ったフォルダは次回のために返す
         [Fact]
-        public void FirmwareUpdateRejectsAFileWhoseHeaderTypeIsNot2()
+        public void FirmwareUpdateRejectsAFileWhoseHeaderTypeIsNot2OrThatIsGone()
         {
             using (StandInToolFolder clsTools = new StandInToolFolder())
             {
@@ -150,6 +150,19 @@ namespace SYNETIX.Tests
                 Assert.Equal(new[] { Resources.CMNstrMsgSendFW_6 }, lstMessage);
                 Assert.False(File.Exists(Path.Combine(clsTools.ToolPath(), "firmware.bin")));
                 Assert.Equal(clsTools.Root, fmFW.strbackPath);
+
+                // 選んだ後で無くなったファイルも送れず、失敗を返す（成功の音を鳴らさない）
+                ScrewDriverManagement.ScrewDriverResult stResult = new ScrewDriverManagement.ScrewDriverResult();
+                UiThread.Run(async () => stResult = await new ScrewDriverManagement(null).SendFirmwareProc("COM5", SERIAL, strFile + ".gone"), fm =>
+                {
+                    if (fm is Form_MessageDialog && fm.DialogResult == DialogResult.None)
+                    {
+                        lstMessage.Add(fm.Controls.Find("label_Message", true)[0].Text);
+                        fm.DialogResult = DialogResult.Yes;
+                    }
+                });
+                Assert.Equal(Resources.CMNstrMsgSendFW_7, lstMessage.Last());
+                Assert.False(stResult.bResult);
             }
         }
 

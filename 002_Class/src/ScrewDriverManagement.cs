@@ -2306,6 +2306,7 @@ namespace SYNETIX
 
                     fmMsgBoxHistoryDetails.ShowDialog();
                     fmMsgBoxHistoryDetails.Dispose();
+                    stResult.bResult = false;
                 }
             }
             else
