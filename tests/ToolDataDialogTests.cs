@@ -46,12 +46,11 @@ namespace SYNETIX.Tests
                 fmTool.Dispose();
             }, fm =>
             {
-                if (fm is Form_MessageDialog && fm.DialogResult == DialogResult.None)
+                if (AnswerMessage(fm, lstMessage))
                 {
-                    lstMessage.Add(fm.Controls.Find("label_Message", true)[0].Text);
-                    fm.DialogResult = DialogResult.Yes;
+                    return;
                 }
-                else if (fm.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm" && fm.Visible)
+                if (fm.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm" && fm.Visible)
                 {
                     lstFolder.Add(All(fm).OfType<ComboBox>().First(cb => cb.GetType().Name == "DirComboBox").Text);
                     ComboBox cbName = All(fm).OfType<ComboBox>().First(cb => cb.GetType() == typeof(ComboBox)
@@ -72,6 +71,20 @@ namespace SYNETIX.Tests
                 }
             });
             return lstMessage;
+        }
+
+        /// <summary>
+        /// 結果の画面なら Yes で閉じてその文言を lstMessage に加える
+        /// </summary>
+        private static bool AnswerMessage(Form fm, List<string> lstMessage)
+        {
+            if (!(fm is Form_MessageDialog) || fm.DialogResult != DialogResult.None)
+            {
+                return false;
+            }
+            lstMessage.Add(fm.Controls.Find("label_Message", true)[0].Text);
+            fm.DialogResult = DialogResult.Yes;
+            return true;
         }
 
         private static IEnumerable<Control> All(Control c)
@@ -153,14 +166,8 @@ namespace SYNETIX.Tests
 
                 // 選んだ後で無くなったファイルも送れず、失敗を返す（成功の音を鳴らさない）
                 ScrewDriverManagement.ScrewDriverResult stResult = new ScrewDriverManagement.ScrewDriverResult();
-                UiThread.Run(async () => stResult = await new ScrewDriverManagement(null).SendFirmwareProc("COM5", SERIAL, strFile + ".gone"), fm =>
-                {
-                    if (fm is Form_MessageDialog && fm.DialogResult == DialogResult.None)
-                    {
-                        lstMessage.Add(fm.Controls.Find("label_Message", true)[0].Text);
-                        fm.DialogResult = DialogResult.Yes;
-                    }
-                });
+                UiThread.Run(async () => stResult = await new ScrewDriverManagement(null).SendFirmwareProc("COM5", SERIAL, strFile + ".gone"),
+                    fm => AnswerMessage(fm, lstMessage));
                 Assert.Equal(Resources.CMNstrMsgSendFW_7, lstMessage.Last());
                 Assert.False(stResult.bResult);
             }
